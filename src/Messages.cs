@@ -28,13 +28,13 @@ namespace SelmeLor
             path();
         }
         /// <summary>
-        /// Maps the clicked title link back to a message index. Each row adds five controls, so
-        /// links are matched at TabIndex 3, 8, 13, and so on, giving i = (TabIndex - 3) / 5. For
-        /// example, TabIndex 13 gives "2".
+        /// Maps the clicked title link back to a message index. The five header labels take
+        /// TabIndex 0 to 4 and each row adds five controls, so links are matched at TabIndex 8,
+        /// 13, 18, and so on, giving i = (TabIndex - 8) / 5. For example, TabIndex 18 gives "2".
         /// </summary>
         private void kll_LinkClicked(object sender, EventArgs e)
         {
-            int Index = 3;
+            int Index = 8;
             KryptonLinkLabel kll = (KryptonLinkLabel)sender;
 
             for (int i = 0; i < Index; Index += 5, i++)
