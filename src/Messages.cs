@@ -198,8 +198,8 @@ namespace SelmeLor
 
         private void Messages_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Expects this form to sit two parents below an MdiMenu; the cast throws otherwise.
-            MdiMenu m1=(MdiMenu)this.Parent.Parent;
+            // Expects this form to be an MDI child of an MdiMenu; the cast throws otherwise.
+            MdiMenu m1=(MdiMenu)this.MdiParent;
             m1.VisibleToolBar();
             m1.VisibleWebControl();
         }

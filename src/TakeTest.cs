@@ -49,9 +49,9 @@ namespace SelmeLor
 
             // CreateDirectory does nothing if the folder already exists, so repeated calls keep it
             // and its contents.
-            DirectoryInfo CreateFlag = Directory.CreateDirectory(Directory.GetCurrentDirectory() + "\\Test_file");
+            DirectoryInfo CreateFlag = Directory.CreateDirectory(Directory.GetCurrentDirectory() + "\\Test_File");
             Directory.CreateDirectory(Directory.GetCurrentDirectory() + "\\ln");
-            // Leaves Test_file as the current directory; the rest of this class builds its paths
+            // Leaves Test_File as the current directory; the rest of this class builds its paths
             // from it.
             Directory.SetCurrentDirectory(CreateFlag.FullName);
 
@@ -80,7 +80,7 @@ namespace SelmeLor
 
                 LoadPath();
 
-                // Creates Test_file\PT1, the folder the test files are moved into.
+                // Creates Test_File\PT1, the folder the test files are moved into.
                 DirectoryInfo d = Directory.CreateDirectory(Directory.GetCurrentDirectory() + "\\" + GetTestName);
 
                 Directory.SetCurrentDirectory(d.FullName);
@@ -123,7 +123,7 @@ namespace SelmeLor
 
 
                 LoadPath();
-                // Images go into Test_file\PT1\Images.
+                // Images go into Test_File\PT1\Images.
                 Directory.CreateDirectory(Directory.GetCurrentDirectory() + "\\" + GetTestName + "\\Images");
                 // The pattern is lower case, e.g. "pt1_*.jpg".
                 string[] TakeImage = Directory.GetFiles(Application.StartupPath + "\\Resources\\Images", GetTestName.ToLower() + "_*.jpg");
@@ -177,7 +177,7 @@ namespace SelmeLor
             // the user leaves without taking a test.
             if (flag == 0)
             {
-                MdiMenu Obj = (MdiMenu)Parent.Parent;
+                MdiMenu Obj = (MdiMenu)MdiParent;
                 Obj.VisibleWebControl();
             }
 

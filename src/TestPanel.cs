@@ -236,7 +236,7 @@ namespace SelmeLor
             ParentQuestionPath = System.IO.Directory.GetParent(ParentQuestionPath.FullName);
             try
             {
-                System.IO.Directory.SetCurrentDirectory(ParentQuestionPath.FullName + "\\ln \\Answer\\_" + test);
+                System.IO.Directory.SetCurrentDirectory(ParentQuestionPath.FullName + "\\ln\\Answer\\_" + test);
                 return true;
             }
             catch (System.IO.DirectoryNotFoundException)
@@ -353,7 +353,8 @@ namespace SelmeLor
         /// val is '#'-separated: a leading value, then the physics, maths, chemistry and total
         /// scores, then the four matching accuracies, then speed. That is ten fields, b[0] to b[9].
         /// Each field is stored on its own line, with score and accuracy lines interleaved per
-        /// subject.
+        /// subject in the order physics, chemistry, maths, total, as the performance panels read
+        /// them.
         /// </summary>
         private void MakeUserPerformance(string val)
         {
@@ -394,10 +395,10 @@ namespace SelmeLor
                 hold1.WriteLine(b[0] + ",");
                 hold1.WriteLine(b[1] + ",");
                 hold1.WriteLine(b[5] + ",");
-                hold1.WriteLine(b[2] + ",");
-                hold1.WriteLine(b[6] + ",");
                 hold1.WriteLine(b[3] + ",");
                 hold1.WriteLine(b[7] + ",");
+                hold1.WriteLine(b[2] + ",");
+                hold1.WriteLine(b[6] + ",");
                 hold1.WriteLine(b[4] + ",");
                 hold1.WriteLine(b[8] + ",");
                 hold1.Write(b[9] + ",");
@@ -424,10 +425,10 @@ namespace SelmeLor
                     hold2.WriteLine(dt[1].Trim()+b[0]+",");
                     hold2.WriteLine(dt[2].Trim()+b[1]+",");
                     hold2.WriteLine(dt[3].Trim()+b[5]+",");
-                    hold2.WriteLine(dt[4].Trim()+b[2]+",");
-                    hold2.WriteLine(dt[5].Trim()+b[6]+",");
-                    hold2.WriteLine(dt[6].Trim()+b[3]+",");
-                    hold2.WriteLine(dt[7].Trim()+b[7]+",");
+                    hold2.WriteLine(dt[4].Trim()+b[3]+",");
+                    hold2.WriteLine(dt[5].Trim()+b[7]+",");
+                    hold2.WriteLine(dt[6].Trim()+b[2]+",");
+                    hold2.WriteLine(dt[7].Trim()+b[6]+",");
                     hold2.WriteLine(dt[8].Trim()+b[4]+",");
                     hold2.WriteLine(dt[9].Trim()+b[8]+",");
                     hold2.WriteLine(dt[10].Trim()+b[9]+",");
@@ -442,10 +443,10 @@ namespace SelmeLor
                     hold2.WriteLine(b[0] + ",");
                     hold2.WriteLine(b[1] + ",");
                     hold2.WriteLine(b[5] + ",");
-                    hold2.WriteLine(b[2] + ",");
-                    hold2.WriteLine(b[6] + ",");
                     hold2.WriteLine(b[3] + ",");
                     hold2.WriteLine(b[7] + ",");
+                    hold2.WriteLine(b[2] + ",");
+                    hold2.WriteLine(b[6] + ",");
                     hold2.WriteLine(b[4] + ",");
                     hold2.WriteLine(b[8] + ",");
                     hold2.Write(b[9] + ",");
@@ -472,7 +473,7 @@ namespace SelmeLor
              
             int AttemptedQues = 0;
             int TotalCorrectWrong = 0;
-            ReturnTime(); // To get time
+            Global.TimeTaken = ReturnTime(); // To get time
             string User = Global.GetUserName;
 
             // Score has the form "P#M#C#T$pc#mc#cc": subject and total marks, then per-subject
@@ -1198,7 +1199,7 @@ namespace SelmeLor
         /// </summary>
         private void TestPanel_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MdiMenu mdi = (MdiMenu)this.Parent.Parent;
+            MdiMenu mdi = (MdiMenu)this.MdiParent;
             if (btnSubmit.Text == "Submit" && flag == 1)
             {
                 mdi.VisibleToolBar();

@@ -430,10 +430,9 @@ namespace SelmeLor
 
 		private void TestScore_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			// The form must sit two parent levels below an MdiMenu; if it is shown on its own,
-			// Parent is null or the cast throws. Closing it makes the host's web control visible
-			// again.
-			MdiMenu mdi = (MdiMenu)this.Parent.Parent;
+			// The form must be an MDI child of an MdiMenu; if it is shown on its own, MdiParent is
+			// null. Closing it makes the host's web control visible again.
+			MdiMenu mdi = (MdiMenu)this.MdiParent;
 			mdi.VisibleWebControl();
 		}
 

@@ -430,7 +430,7 @@ namespace SelmeLor
         }
         private void ViewTest_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MdiMenu mdi = (MdiMenu)this.Parent.Parent;
+            MdiMenu mdi = (MdiMenu)this.MdiParent;
             mdi.VisibleToolBar();
             mdi.VisibleWebControl();
         }
