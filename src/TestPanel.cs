@@ -607,10 +607,10 @@ namespace SelmeLor
 
             for (int i = 0; i < result1.Length; i++)
             {
-                // Answers longer than two characters are match-pair answers (containing '^') or
-                // multiple-choice answers (containing ','). Shorter ones are single values, where
-                // "a" means unattempted.
-                if (result[i].Trim().Length > 2)
+                // Answers longer than one character are match-pair answers (containing '^'),
+                // multiple-choice answers (containing ',') or integers of two or more digits.
+                // Shorter ones are single values, where "a" means unattempted.
+                if (result[i].Trim().Length > 1)
                 {
 
                     string res = result[i];
@@ -618,11 +618,11 @@ namespace SelmeLor
                     if (res.Contains("^"))
                     {
                         // Match pairs are compared position by position over the shorter of the
-                        // two lists. Marks are prorated by the key's length. For example, with 4
-                        // pairs of which 3 match, a mark of 4 and a wrong mark of -1: 3/4*4 +
-                        // 1/4*(-1) = 2.75.
-                        string[] res_score = res.Split('^');
-                        string[] res1_score = res1.Split('^');
+                        // two lists, without the empty item after the trailing '^'. Marks are
+                        // prorated by the key's length. For example, with 4 pairs of which 3
+                        // match, a mark of 4 and a wrong mark of -1: 3/4*4 + 1/4*(-1) = 2.75.
+                        string[] res_score = res.Trim().TrimEnd('^').Split('^');
+                        string[] res1_score = res1.Trim().TrimEnd('^').Split('^');
                         int QuesCorrect = 0;
                         int minlength = 0;
                         if (res_score.Length < res1_score.Length)
@@ -658,9 +658,10 @@ namespace SelmeLor
                     {
                         int QuestCorrect = 0;
                         string[] res_score = res.Split(',');
-                        string[] res1_score = res1.Split(',');
+                        string[] res1_score = res1.Trim().TrimEnd(',').Split(',');
                         // Each key option counts once if it appears among the user's choices. The
-                        // user's last split item is skipped because the answer ends with a comma.
+                        // user's last split item is skipped because the answer ends with a comma;
+                        // the key's trailing comma is trimmed before the split.
                         for (int j = 0; j < res1_score.Length; j++)
                         {
                             for (int k = 0; k < res_score.Length - 1; k++)
@@ -672,10 +673,9 @@ namespace SelmeLor
                                 }
                             }
                         }
-                        // Wrong is the user's item count minus matches. This includes the empty
-                        // item after the trailing comma, so one trailing item adds one wrong
-                        // share.
-                        int QuestionWrg = res_score.Length - QuestCorrect;
+                        // Wrong is the user's item count, without the empty item after the trailing
+                        // comma, minus matches.
+                        int QuestionWrg = res_score.Length - 1 - QuestCorrect;
                         if (SubType[i].Trim() == "1")
                         {
                            
@@ -921,7 +921,7 @@ namespace SelmeLor
             {
                 CorrectMatch = 0;
 
-                if (compare_split[i].Trim().Length > 1)
+                if (compare_split[i].Contains("^") || compare_split[i].Contains(","))
                 {
                     if (compare_split[i].Trim() != "a")
                     {
@@ -931,19 +931,17 @@ namespace SelmeLor
                         {
                             string[] Ans_correct = Correct.Split('^');
                             string[] Ans_User = User.Split('^');
-                            // Each match-pair key item is compared with every user item, not by
-                            // position, so repeated user items can each count.
-                            for (int ansc = 0; ansc < Ans_correct.Length; ansc++)
+                            // Each match-pair key item is compared with the user's item of the same
+                            // row. The last item on both sides is skipped, because both strings end
+                            // with '^'.
+                            for (int ansc = 0; ansc < Ans_correct.Length - 1; ansc++)
                             {
-                                for (int ansu = 0; ansu < Ans_User.Length; ansu++)
-                                {
-                                    if (Ans_correct[ansc].Trim() == Ans_User[ansu].Trim())
-                                        CorrectMatch++;
-                                }
+                                if (Ans_correct[ansc].Trim() == Ans_User[ansc].Trim())
+                                    CorrectMatch++;
                             }
                             if (CorrectMatch == 0)
                                 sw.WriteLine("-1");
-                            else if (CorrectMatch == Ans_correct.Length)
+                            else if (CorrectMatch == Ans_correct.Length - 1)
                             {
                                 sw.WriteLine("0");
                                 Count_correct += 1;
@@ -967,12 +965,12 @@ namespace SelmeLor
                             }
                             if (CorrectMatch == 0)
                                 sw.WriteLine("-1");
-                            if (CorrectMatch >= Ans_correct.Length)
+                            if (CorrectMatch >= Ans_correct.Length - 1)
                             {
                                 sw.WriteLine("0");
                                 Count_correct += 1;
                             }
-                            if (CorrectMatch > 0 && CorrectMatch < Ans_correct.Length)
+                            if (CorrectMatch > 0 && CorrectMatch < Ans_correct.Length - 1)
                                 sw.WriteLine("999");
                         }
                     }
