@@ -333,6 +333,74 @@ namespace SelmeLor
         }
         #region Creating Answer
         /// <summary>
+        /// Writes Compare.txt in the answer folder from the answer files there, one line a
+        /// question in the order of the layout string Format, "a" when unattempted: a single
+        /// choice as its letter, a multiple choice as its picked letters each followed by a comma
+        /// ("A,C,"), a match as one item a row, the picked column ("0" for none) then '^'
+        /// ("2^1^4^3^"), and an integer as its digits column by column.
+        /// </summary>
+        private void UserAnswerFile(string test)
+        {
+            LoadTestPath(test);
+            // Each answer file holds one line of "question#value," entries: option 1 to 5 for A to
+            // E, 10 * row + column for a match cell, column then digit for an integer. The leading
+            // comma lets every entry, the first too, be found as ",question#value,".
+            string[] files = { "SingleChoiceAnswers.txt", "MTChoiceAnswers.txt", "MatchAnswers.txt", "EllipseAnswers.txt" };
+            string[] ans = new string[4];
+            for (int f = 0; f < 4; f++)
+            {
+                FileStream fs = new FileStream(files[f], FileMode.OpenOrCreate, FileAccess.Read);
+                StreamReader sr = new StreamReader(fs);
+                ans[f] = "," + sr.ReadLine();
+                sr.Close();
+                fs.Close();
+            }
+            string letters = "ABCDE";
+            int q = 0;
+            StreamWriter sw = new StreamWriter(Directory.GetCurrentDirectory() + "\\Compare.txt", false);
+            foreach (string part in Format.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                for (int n = Convert.ToInt32(part.Substring(1)); n > 0; n--)
+                {
+                    q++;
+                    string line = "";
+                    for (int k = 1; k <= 5; k++)
+                    {
+                        if (part[0] == 'S' && ans[0].Contains("," + q + "#" + k + ","))
+                            line = letters[k - 1].ToString();
+                        if (part[0] == 'M' && ans[1].Contains("," + q + "#" + k + ","))
+                            line += letters[k - 1] + ",";
+                    }
+                    // The match grid has four rows and four columns (see Match).
+                    if (part[0] == 'P' && ans[2].Contains("," + q + "#"))
+                    {
+                        for (int row = 1; row <= 4; row++)
+                        {
+                            int column = 0;
+                            for (int k = 1; k <= 4; k++)
+                            {
+                                if (ans[2].Contains("," + q + "#" + (10 * row + k) + ","))
+                                    column = k;
+                            }
+                            line += column + "^";
+                        }
+                    }
+                    for (int col = 1; col <= EllipAnsLen; col++)
+                    {
+                        for (int d = 0; d < 10; d++)
+                        {
+                            if (part[0] == 'E' && ans[3].Contains("," + q + "#" + col + d + ","))
+                                line += d;
+                        }
+                    }
+                    if (line == "")
+                        line = "a";
+                    sw.WriteLine(line);
+                }
+            }
+            sw.Close();
+        }
+        /// <summary>
         /// Reports whether Rank.txt exists in the fixed _PT1 answer folder, whatever test name is
         /// passed. The current directory is left in that folder.
         /// </summary>
