@@ -302,7 +302,8 @@ namespace SelmeLor
         {
             TestPanel obTest = new TestPanel();
             obTest.MdiParent = this;
-            obTest.Dock = DockStyle.Fill;
+            // Not docked: the form is maximized by its designer, and under Mono a maximized MDI
+            // child that is also docked is laid out back and forth without end.
             // BringToFront is called before Show. The form has no siblings in the MDI client until
             // it is shown, so stacking order comes from Show itself.
             obTest.BringToFront();
@@ -316,7 +317,7 @@ namespace SelmeLor
         {
             TestScore scorePanel = new TestScore();
             scorePanel.MdiParent = this;
-            scorePanel.Dock = DockStyle.Fill;
+            // Not docked, like the test panel: the score card is maximized by its designer.
             scorePanel.BringToFront();
             scorePanel.Show();
             this.lblwelcome.Text = "Test,You are in Score Panel";

@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelmeLor.Tests
+{
+    public class TakeTestTests
+    {
+        // <root> is three folders above the program's folder, as the program climbs.
+        static readonly string Root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", ".."));
+
+        static string Read(params string[] path) { return File.ReadAllText(Path.Combine(new[] { Root }.Concat(path).ToArray())); }
+
+        static string[] Lines(params string[] path) { return Read(path).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray(); }
+
+        /// The control of type T, picked by which, in the answer-sheet row of question q.
+        static T In<T>(Control panel, int q, Func<T, bool> which) where T : Control
+        {
+            var row = Ui.Find<UserControl>(panel).First(r => r.GetType().GetMethod("getQuestionNo") != null && (int)Ui.Call(r, "getQuestionNo") == q);
+            return Ui.Find<T>(row).First(which);
+        }
+
+        [Fact]
+        public void TakingPT1WritesTheAnswersScoresAndPerformance()
+        {
+            Global.GetUserName = "ln";
+            // Lays the sample afresh in <exe>\PT1, from where the program moves it to <root>\Test_File\PT1.
+            string paper = Path.Combine(Root, "Test_File", "PT1"), answers = Path.Combine(Root, "ln", "Answer", "_PT1");
+            if (Directory.Exists(paper)) Directory.Delete(paper, true);
+            if (Directory.Exists(answers)) Directory.Delete(answers, true);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "PT1"));
+            foreach (var f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PT1")))
+                File.Copy(f, Path.Combine(Application.StartupPath, "PT1", Path.GetFileName(f)), true);
+
+            var menu = new MdiMenu();
+            menu.Show();
+            menu.CreateLandPage();
+            Ui.Pump();
+            // MakeUserPerformance starts the file afresh when there is none.
+            File.Delete(Path.Combine(Root, "ln", "Performance", "PTUser.txt"));
+            Ui.Click(menu.MdiChildren.OfType<TakeTest>().Single(), "btnPT1_Click");
+            var panel = menu.MdiChildren.OfType<TestPanel>().Single();
+            Ui.Click(panel, "btnPause_Click");
+
+            // Key: B, D, A, "A,C,", "B,D,", "2^1^4^3^", 42. Marks +3/-1 (1-3), +4/-2 (4-5), +8/-2 (6), +4/-1 (7).
+            Ui.Click(In<SingleChoice>(panel, 1, c => true), "radioButton2_Click");
+            Ui.Click(In<SingleChoice>(panel, 2, c => true), "radioButton1_Click");
+            foreach (var (q, tag) in new[] { (4, 1), (4, 3), (5, 2), (6, 11), (6, 22), (6, 33), (6, 44) })
+                Ui.Click(In<userControl2>(panel, q, c => (int)c.Tag == tag), "radioButton1_Click");
+            foreach (var (column, digit) in new[] { (0, "4"), (1, "2") })
+            {
+                var ellipses = In<Ellipses>(panel, 7, e => e.Parent.Controls.IndexOf(e) == column);
+                Ui.Click(ellipses, "radioButton_Click", Ui.Find<RadioButton>(ellipses).First(r => (string)r.Tag == digit));
+            }
+            Ui.Get<ComponentFactory.Krypton.Toolkit.KryptonLabel>(panel, "lblMin").Text = "12";
+            Ui.Answering("Yes", () => Ui.Click(panel, "btnSubmit_Click"));
+
+            Assert.All(menu.MdiChildren, f => Assert.IsType<TestScore>(f));
+            Assert.Equal(new[] { "B", "A", "a", "A,C,", "B,", "1^2^3^4^", "42" }, Lines("ln", "Answer", "_PT1", "Compare.txt"));
+            Assert.Equal(new[] { "0", "-1", "a", "0", "999", "-1", "0" }, Lines("ln", "Answer", "_PT1", "AnswerState.txt"));
+            // Physics 3 + 4 = 7, Maths -1 - 2 = -3, Chemistry 4/2 + 4 = 6, total 10, each with its
+            // accuracy (scored answers / attempted): 2/2, 1/2, 2/2, overall 3 right / 6 = 0.5;
+            // speed 12 minutes / 6 attempted = 2. Lines: P, P acc, C, C acc, M, M acc, total, acc.
+            Assert.Equal(new[] { "ln", "1,", "7,", "1,", "6,", "1,", "-3,", "0.5,", "10,", "0.5,", "2," }, Lines("ln", "Performance", "PTUser.txt"));
+            string html = Read("Test_File", "PT1", "PT1.html");
+            Assert.StartsWith("<html><body>\r\n<font color=red><div><p>1. A stone falls", html);
+            Assert.EndsWith("<font color=red>\r\n<div><p>7. What is the mass in grams of 2 mol of H<sub>2</sub>O together with a further 6 g of water? (integer answer)</p></div>\r\n"
+                + "</font></p></div><b>Explanation is: </b>\n<font color=blue>2 x 18 g + 6 g = 42 g.\r\n</font></font></p></div></tr></table", html);
+            Assert.Equal(7, html.Split(new[] { "Explanation is:" }, StringSplitOptions.None).Length - 1);
+            menu.Dispose();
+        }
+    }
+}
