@@ -11,6 +11,9 @@ namespace SelmeLor.Tests
         // <root> is three folders above the program's folder, as the program climbs.
         static readonly string Root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", ".."));
 
+        // An exception in a handler fails the test at once, instead of opening Mono's error dialog.
+        static TakeTestTests() { Application.ThreadException += (s, e) => { throw e.Exception; }; }
+
         static string Read(params string[] path) { return File.ReadAllText(Path.Combine(new[] { Root }.Concat(path).ToArray())); }
 
         static string[] Lines(params string[] path) { return Read(path).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray(); }
@@ -69,6 +72,26 @@ namespace SelmeLor.Tests
             Assert.EndsWith("<font color=red>\r\n<div><p>7. What is the mass in grams of 2 mol of H<sub>2</sub>O together with a further 6 g of water? (integer answer)</p></div>\r\n"
                 + "</font></p></div><b>Explanation is: </b>\n<font color=blue>2 x 18 g + 6 g = 42 g.\r\n</font></font></p></div></tr></table", html);
             Assert.Equal(7, html.Split(new[] { "Explanation is:" }, StringSplitOptions.None).Length - 1);
+            menu.Dispose();
+        }
+
+        [Fact]
+        public void ClosingTheLandingPanelOrTheScoreCardShowsTheWelcomePageAgain()
+        {
+            Global.GetUserName = "ln";
+            Global.GetSubjectScore = "0#0#0#0$0#0#0";
+            var menu = new MdiMenu();
+            menu.Show();
+            menu.CreateLandPage();
+            menu.CreateScorePanel();
+            Ui.Pump();
+            var welcome = Ui.Get<WebBrowser>(menu, "webBrowser1");
+            foreach (var form in menu.MdiChildren)
+            {
+                welcome.Visible = false;
+                form.Close();
+                Assert.True(welcome.Visible);
+            }
             menu.Dispose();
         }
     }
