@@ -48,6 +48,8 @@ namespace SelmeLor.Tests
             Ui.Click(panel, "btnPause_Click");
 
             // Key: B, D, A, "A,C,", "B,D,", "2^1^4^3^", 42. Marks +3/-1 (1-3), +4/-2 (4-5), +8/-2 (6), +4/-1 (7).
+            // Picked: 1 B (right), 2 A (wrong), 3 none, 4 A and C (right), 5 B (half), 6 rows 1-4 to
+            // columns 1-4 (all wrong), 7 digits 4 and 2 (right); 12 minutes on the clock.
             Ui.Click(In<SingleChoice>(panel, 1, c => true), "radioButton2_Click");
             Ui.Click(In<SingleChoice>(panel, 2, c => true), "radioButton1_Click");
             foreach (var (q, tag) in new[] { (4, 1), (4, 3), (5, 2), (6, 11), (6, 22), (6, 33), (6, 44) })
@@ -63,9 +65,9 @@ namespace SelmeLor.Tests
             Assert.All(menu.MdiChildren, f => Assert.IsType<TestScore>(f));
             Assert.Equal(new[] { "B", "A", "a", "A,C,", "B,", "1^2^3^4^", "42" }, Lines("ln", "Answer", "_PT1", "Compare.txt"));
             Assert.Equal(new[] { "0", "-1", "a", "0", "999", "-1", "0" }, Lines("ln", "Answer", "_PT1", "AnswerState.txt"));
-            // Physics 3 + 4 = 7, Maths -1 - 2 = -3, Chemistry 4/2 + 4 = 6, total 10, each with its
-            // accuracy (scored answers / attempted): 2/2, 1/2, 2/2, overall 3 right / 6 = 0.5;
-            // speed 12 minutes / 6 attempted = 2. Lines: P, P acc, C, C acc, M, M acc, total, acc.
+            // Physics 3 + 4 = 7, Maths -1 - 2 = -3, Chemistry 4/2 + 4 = 6, total 10; accuracy
+            // (scored answers / attempted) 2/2, 1/2, 2/2, overall 3 right / 6 = 0.5; speed 12 / 6 = 2.
+            // Lines: tests, Physics, its accuracy, Chemistry, its accuracy, Maths, its accuracy, total, ...
             Assert.Equal(new[] { "ln", "1,", "7,", "1,", "6,", "1,", "-3,", "0.5,", "10,", "0.5,", "2," }, Lines("ln", "Performance", "PTUser.txt"));
             string html = Read("Test_File", "PT1", "PT1.html");
             Assert.StartsWith("<html><body>\r\n<font color=red><div><p>1. A stone falls", html);
