@@ -29,13 +29,17 @@ namespace SelmeLor.Tests
         public void TakingPT1WritesTheAnswersScoresAndPerformance()
         {
             Global.GetUserName = "ln";
-            // Lays the sample afresh in <exe>\PT1, from where the program moves it to <root>\Test_File\PT1.
+            // The sample must be in <exe>\PT1 (the test host's folder may not be the build output),
+            // from where the program moves it to <root>\Test_File\PT1.
             string paper = Path.Combine(Root, "Test_File", "PT1"), answers = Path.Combine(Root, "ln", "Answer", "_PT1");
             if (Directory.Exists(paper)) Directory.Delete(paper, true);
             if (Directory.Exists(answers)) Directory.Delete(answers, true);
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "PT1"));
             foreach (var f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PT1")))
-                File.Copy(f, Path.Combine(Application.StartupPath, "PT1", Path.GetFileName(f)), true);
+            {
+                string to = Path.Combine(Application.StartupPath, "PT1", Path.GetFileName(f));
+                if (!File.Exists(to)) File.Copy(f, to);
+            }
 
             var menu = new MdiMenu();
             menu.Show();
