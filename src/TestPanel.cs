@@ -236,7 +236,7 @@ namespace SelmeLor
             ParentQuestionPath = System.IO.Directory.GetParent(ParentQuestionPath.FullName);
             try
             {
-                System.IO.Directory.SetCurrentDirectory(ParentQuestionPath.FullName + "\\ln \\Answer\\_" + test);
+                System.IO.Directory.SetCurrentDirectory(ParentQuestionPath.FullName + "\\ln\\Answer\\_" + test);
                 return true;
             }
             catch (System.IO.DirectoryNotFoundException)
@@ -333,6 +333,74 @@ namespace SelmeLor
         }
         #region Creating Answer
         /// <summary>
+        /// Writes Compare.txt in the answer folder from the answer files there, one line a
+        /// question in the order of the layout string Format, "a" when unattempted: a single
+        /// choice as its letter, a multiple choice as its picked letters each followed by a comma
+        /// ("A,C,"), a match as one item a row, the picked column ("0" for none) then '^'
+        /// ("2^1^4^3^"), and an integer as its digits column by column.
+        /// </summary>
+        private void UserAnswerFile(string test)
+        {
+            LoadTestPath(test);
+            // Each answer file holds one line of "question#value," entries: option 1 to 5 for A to
+            // E, 10 * row + column for a match cell, column then digit for an integer. The leading
+            // comma lets every entry, the first too, be found as ",question#value,".
+            string[] files = { "SingleChoiceAnswers.txt", "MTChoiceAnswers.txt", "MatchAnswers.txt", "EllipseAnswers.txt" };
+            string[] ans = new string[4];
+            for (int f = 0; f < 4; f++)
+            {
+                FileStream fs = new FileStream(files[f], FileMode.OpenOrCreate, FileAccess.Read);
+                StreamReader sr = new StreamReader(fs);
+                ans[f] = "," + sr.ReadLine();
+                sr.Close();
+                fs.Close();
+            }
+            string letters = "ABCDE";
+            int q = 0;
+            StreamWriter sw = new StreamWriter(Directory.GetCurrentDirectory() + "\\Compare.txt", false);
+            foreach (string part in Format.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                for (int n = Convert.ToInt32(part.Substring(1)); n > 0; n--)
+                {
+                    q++;
+                    string line = "";
+                    for (int k = 1; k <= 5; k++)
+                    {
+                        if (part[0] == 'S' && ans[0].Contains("," + q + "#" + k + ","))
+                            line = letters[k - 1].ToString();
+                        if (part[0] == 'M' && ans[1].Contains("," + q + "#" + k + ","))
+                            line += letters[k - 1] + ",";
+                    }
+                    // The match grid has four rows and four columns (see Match).
+                    if (part[0] == 'P' && ans[2].Contains("," + q + "#"))
+                    {
+                        for (int row = 1; row <= 4; row++)
+                        {
+                            int column = 0;
+                            for (int k = 1; k <= 4; k++)
+                            {
+                                if (ans[2].Contains("," + q + "#" + (10 * row + k) + ","))
+                                    column = k;
+                            }
+                            line += column + "^";
+                        }
+                    }
+                    for (int col = 1; col <= EllipAnsLen; col++)
+                    {
+                        for (int d = 0; d < 10; d++)
+                        {
+                            if (part[0] == 'E' && ans[3].Contains("," + q + "#" + col + d + ","))
+                                line += d;
+                        }
+                    }
+                    if (line == "")
+                        line = "a";
+                    sw.WriteLine(line);
+                }
+            }
+            sw.Close();
+        }
+        /// <summary>
         /// Reports whether Rank.txt exists in the fixed _PT1 answer folder, whatever test name is
         /// passed. The current directory is left in that folder.
         /// </summary>
@@ -353,7 +421,8 @@ namespace SelmeLor
         /// val is '#'-separated: a leading value, then the physics, maths, chemistry and total
         /// scores, then the four matching accuracies, then speed. That is ten fields, b[0] to b[9].
         /// Each field is stored on its own line, with score and accuracy lines interleaved per
-        /// subject.
+        /// subject in the order physics, chemistry, maths, total, as the performance panels read
+        /// them.
         /// </summary>
         private void MakeUserPerformance(string val)
         {
@@ -394,10 +463,10 @@ namespace SelmeLor
                 hold1.WriteLine(b[0] + ",");
                 hold1.WriteLine(b[1] + ",");
                 hold1.WriteLine(b[5] + ",");
-                hold1.WriteLine(b[2] + ",");
-                hold1.WriteLine(b[6] + ",");
                 hold1.WriteLine(b[3] + ",");
                 hold1.WriteLine(b[7] + ",");
+                hold1.WriteLine(b[2] + ",");
+                hold1.WriteLine(b[6] + ",");
                 hold1.WriteLine(b[4] + ",");
                 hold1.WriteLine(b[8] + ",");
                 hold1.Write(b[9] + ",");
@@ -424,10 +493,10 @@ namespace SelmeLor
                     hold2.WriteLine(dt[1].Trim()+b[0]+",");
                     hold2.WriteLine(dt[2].Trim()+b[1]+",");
                     hold2.WriteLine(dt[3].Trim()+b[5]+",");
-                    hold2.WriteLine(dt[4].Trim()+b[2]+",");
-                    hold2.WriteLine(dt[5].Trim()+b[6]+",");
-                    hold2.WriteLine(dt[6].Trim()+b[3]+",");
-                    hold2.WriteLine(dt[7].Trim()+b[7]+",");
+                    hold2.WriteLine(dt[4].Trim()+b[3]+",");
+                    hold2.WriteLine(dt[5].Trim()+b[7]+",");
+                    hold2.WriteLine(dt[6].Trim()+b[2]+",");
+                    hold2.WriteLine(dt[7].Trim()+b[6]+",");
                     hold2.WriteLine(dt[8].Trim()+b[4]+",");
                     hold2.WriteLine(dt[9].Trim()+b[8]+",");
                     hold2.WriteLine(dt[10].Trim()+b[9]+",");
@@ -442,10 +511,10 @@ namespace SelmeLor
                     hold2.WriteLine(b[0] + ",");
                     hold2.WriteLine(b[1] + ",");
                     hold2.WriteLine(b[5] + ",");
-                    hold2.WriteLine(b[2] + ",");
-                    hold2.WriteLine(b[6] + ",");
                     hold2.WriteLine(b[3] + ",");
                     hold2.WriteLine(b[7] + ",");
+                    hold2.WriteLine(b[2] + ",");
+                    hold2.WriteLine(b[6] + ",");
                     hold2.WriteLine(b[4] + ",");
                     hold2.WriteLine(b[8] + ",");
                     hold2.Write(b[9] + ",");
@@ -472,7 +541,7 @@ namespace SelmeLor
              
             int AttemptedQues = 0;
             int TotalCorrectWrong = 0;
-            ReturnTime(); // To get time
+            Global.TimeTaken = ReturnTime(); // To get time
             string User = Global.GetUserName;
 
             // Score has the form "P#M#C#T$pc#mc#cc": subject and total marks, then per-subject
@@ -606,10 +675,10 @@ namespace SelmeLor
 
             for (int i = 0; i < result1.Length; i++)
             {
-                // Answers longer than two characters are match-pair answers (containing '^') or
-                // multiple-choice answers (containing ','). Shorter ones are single values, where
-                // "a" means unattempted.
-                if (result[i].Trim().Length > 2)
+                // Answers longer than one character are match-pair answers (containing '^'),
+                // multiple-choice answers (containing ',') or integers of two or more digits.
+                // Shorter ones are single values, where "a" means unattempted.
+                if (result[i].Trim().Length > 1)
                 {
 
                     string res = result[i];
@@ -617,11 +686,11 @@ namespace SelmeLor
                     if (res.Contains("^"))
                     {
                         // Match pairs are compared position by position over the shorter of the
-                        // two lists. Marks are prorated by the key's length. For example, with 4
-                        // pairs of which 3 match, a mark of 4 and a wrong mark of -1: 3/4*4 +
-                        // 1/4*(-1) = 2.75.
-                        string[] res_score = res.Split('^');
-                        string[] res1_score = res1.Split('^');
+                        // two lists, without the empty item after the trailing '^'. Marks are
+                        // prorated by the key's length. For example, with 4 pairs of which 3
+                        // match, a mark of 4 and a wrong mark of -1: 3/4*4 + 1/4*(-1) = 2.75.
+                        string[] res_score = res.Trim().TrimEnd('^').Split('^');
+                        string[] res1_score = res1.Trim().TrimEnd('^').Split('^');
                         int QuesCorrect = 0;
                         int minlength = 0;
                         if (res_score.Length < res1_score.Length)
@@ -657,9 +726,10 @@ namespace SelmeLor
                     {
                         int QuestCorrect = 0;
                         string[] res_score = res.Split(',');
-                        string[] res1_score = res1.Split(',');
+                        string[] res1_score = res1.Trim().TrimEnd(',').Split(',');
                         // Each key option counts once if it appears among the user's choices. The
-                        // user's last split item is skipped because the answer ends with a comma.
+                        // user's last split item is skipped because the answer ends with a comma;
+                        // the key's trailing comma is trimmed before the split.
                         for (int j = 0; j < res1_score.Length; j++)
                         {
                             for (int k = 0; k < res_score.Length - 1; k++)
@@ -671,10 +741,9 @@ namespace SelmeLor
                                 }
                             }
                         }
-                        // Wrong is the user's item count minus matches. This includes the empty
-                        // item after the trailing comma, so one trailing item adds one wrong
-                        // share.
-                        int QuestionWrg = res_score.Length - QuestCorrect;
+                        // Wrong is the user's item count, without the empty item after the trailing
+                        // comma, minus matches.
+                        int QuestionWrg = res_score.Length - 1 - QuestCorrect;
                         if (SubType[i].Trim() == "1")
                         {
                            
@@ -920,7 +989,7 @@ namespace SelmeLor
             {
                 CorrectMatch = 0;
 
-                if (compare_split[i].Trim().Length > 1)
+                if (compare_split[i].Contains("^") || compare_split[i].Contains(","))
                 {
                     if (compare_split[i].Trim() != "a")
                     {
@@ -930,19 +999,17 @@ namespace SelmeLor
                         {
                             string[] Ans_correct = Correct.Split('^');
                             string[] Ans_User = User.Split('^');
-                            // Each match-pair key item is compared with every user item, not by
-                            // position, so repeated user items can each count.
-                            for (int ansc = 0; ansc < Ans_correct.Length; ansc++)
+                            // Each match-pair key item is compared with the user's item of the same
+                            // row. The last item on both sides is skipped, because both strings end
+                            // with '^'.
+                            for (int ansc = 0; ansc < Ans_correct.Length - 1; ansc++)
                             {
-                                for (int ansu = 0; ansu < Ans_User.Length; ansu++)
-                                {
-                                    if (Ans_correct[ansc].Trim() == Ans_User[ansu].Trim())
-                                        CorrectMatch++;
-                                }
+                                if (Ans_correct[ansc].Trim() == Ans_User[ansc].Trim())
+                                    CorrectMatch++;
                             }
                             if (CorrectMatch == 0)
                                 sw.WriteLine("-1");
-                            else if (CorrectMatch == Ans_correct.Length)
+                            else if (CorrectMatch == Ans_correct.Length - 1)
                             {
                                 sw.WriteLine("0");
                                 Count_correct += 1;
@@ -966,12 +1033,12 @@ namespace SelmeLor
                             }
                             if (CorrectMatch == 0)
                                 sw.WriteLine("-1");
-                            if (CorrectMatch >= Ans_correct.Length)
+                            if (CorrectMatch >= Ans_correct.Length - 1)
                             {
                                 sw.WriteLine("0");
                                 Count_correct += 1;
                             }
-                            if (CorrectMatch > 0 && CorrectMatch < Ans_correct.Length)
+                            if (CorrectMatch > 0 && CorrectMatch < Ans_correct.Length - 1)
                                 sw.WriteLine("999");
                         }
                     }
@@ -1198,7 +1265,7 @@ namespace SelmeLor
         /// </summary>
         private void TestPanel_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MdiMenu mdi = (MdiMenu)this.Parent.Parent;
+            MdiMenu mdi = (MdiMenu)this.MdiParent;
             if (btnSubmit.Text == "Submit" && flag == 1)
             {
                 mdi.VisibleToolBar();
