@@ -7,6 +7,49 @@ namespace SelmeLor.Tests
 {
     public class ExitTests
     {
+        /// Leaves the main window through menu or close box, answering the prompt, and waits for
+        /// the end splash to end the application.
+        static MdiMenu Leave(string answer, bool closeBox)
+        {
+            typeof(EndSplash).GetField("end_t", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
+            Global.GetExitFlag = 0;
+            var menu = new MdiMenu();
+            menu.Show();
+            Ui.Answering(answer, () => { if (closeBox) menu.Close(); else Ui.Click(menu, "mnuExit_Click"); });
+            for (int i = 0; i < 50 && Application.OpenForms.OfType<EndSplash>().Any(); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+                Ui.Pump();
+            }
+            return menu;
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void YesShowsTheSplashThatEndsTheApplication(bool closeBox)
+        {
+            var menu = Leave("Yes", closeBox);
+
+            Assert.Equal(3, new EndSplash().End_t);
+            Assert.Equal(2, Global.GetExitFlag);
+            Assert.False(menu.Visible);
+            Assert.Empty(Application.OpenForms.OfType<EndSplash>());
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void NoKeepsTheMainWindow(bool closeBox)
+        {
+            var menu = Leave("No", closeBox);
+
+            Assert.True(menu.Visible);
+            Assert.Equal(0, new EndSplash().End_t);
+            Global.GetExitFlag = 2;
+            menu.Close();
+        }
+
         [Fact]
         public void MessageTitleOpensThatMessageWhole()
         {
