@@ -213,7 +213,7 @@ namespace SelmeLor
                 ViewTest prevTest = new ViewTest();
                 prevTest.MdiParent = this;
                 prevTest.WindowState = FormWindowState.Maximized;
-                prevTest.Dock = DockStyle.Fill;
+                // Not docked, like the test panel: maximized and docked relayouts without end under Mono.
                 prevTest.Show();
                 this.lblwelcome.Text = Global.GetUserName + ",You are in Explanation Panel";
                 // DisableOMR runs after Show so that the explanation panel is already parented and
