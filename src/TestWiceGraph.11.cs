@@ -499,7 +499,7 @@ namespace SelmeLor
                 if (IsTestPresent("CT5"))
                 {
                     lblAccInfo.Visible = false;
-                    AccuracyBarCT3(zedGraphControl1, performance);
+                    AccuracyBarCT5(zedGraphControl1, performance);
                 }
                 else
                 {

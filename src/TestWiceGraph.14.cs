@@ -240,9 +240,9 @@ public partial class TestWiceGraph : Form{
                 }
                 k2 = 0;
                 sum = 0.0;
-                // In the average file, FT2 values start at token 1 and repeat every 5 tokens. FT3
-                // and FT4 use a stride of 6. Changing the file layout means changing both numbers.
-                for (int counter = 1; counter < CArr.Length; counter += 5)
+                // In the average file, FT2 values start at token 1 and repeat every 6 tokens, as in
+                // FT3 and FT4. Changing the file layout means changing both numbers.
+                for (int counter = 1; counter < CArr.Length; counter += 6)
                 {
                     if (CArr[counter].Equals("a"))
                     {
@@ -263,7 +263,7 @@ public partial class TestWiceGraph : Form{
                 }
                 k2 = 0;
                 sum = 0.0;
-                for (int counter = 1; counter < CAArr.Length; counter += 5)
+                for (int counter = 1; counter < CAArr.Length; counter += 6)
                 {
                     if (CAArr[counter].Equals("a"))
                     {

@@ -628,8 +628,7 @@ namespace SelmeLor
                     int k = 0;
                     if (tFound != 6)
                     {
-                        // k is never incremented in this loop, so every column from tFound on
-                        // writes into slot 0.
+                        // Only the test's own column is read, into slot 0.
                         for (i = tFound; i < result.Length; i++)
                         {
                             if (result[i].Equals("a"))
@@ -640,6 +639,7 @@ namespace SelmeLor
                             {
                                 scoreTemp[k] = double.Parse(result[i]);
                             }
+                            break;
                         }
                     }
                     k = 0;
@@ -792,7 +792,7 @@ namespace SelmeLor
                     int k = 0;
                     if (tFound != 6)
                     {
-                        // As in CT1, k stays 0, so every column from tFound on writes into slot 0.
+                        // As in CT1, only the test's own column is read, into slot 0.
                         for (i = tFound; i < result.Length; i++)
                         {
                             if (result[i].Equals("a"))
@@ -803,6 +803,7 @@ namespace SelmeLor
                             {
                                 scoreTemp[k] = double.Parse(result[i]);
                             }
+                            break;
                         }
                     }
                     k = 0;

@@ -109,9 +109,7 @@ namespace SelmeLor
                 //Load user speed data
                 do
                 {
-                    // j is never advanced, so every pass writes time[0]. That slot ends up with
-                    // the last token from index onward. For example, with index 1 and tokens "4 7
-                    // a", the result is 0.
+                    // j is never advanced: only the token at index is read, into time[0].
                     int j = 0;     //j is also iterator in time
                     if (index != 6)
                     {
@@ -128,6 +126,7 @@ namespace SelmeLor
                                 time[j] = Double.Parse(tokenholding3[i]);
 
                             }
+                            break;
                         }
 
                     }
@@ -276,8 +275,7 @@ namespace SelmeLor
                 //Load user speed data
                 do
                 {
-                    // j stays 0, so only time[0] is filled. It holds the last token from index to
-                    // the end of the line.
+                    // j stays 0, so only time[0] is filled. It holds the token at index.
                     int j = 0;     //j is also iterator in time
                     if (index != 6)
                     {
@@ -292,6 +290,7 @@ namespace SelmeLor
                                 time[j] = Double.Parse(tokenholding3[i]);
 
                             }
+                            break;
                         }
 
                     }
@@ -435,7 +434,7 @@ namespace SelmeLor
                 //Load user speed data
                 do
                 {
-                    // Only time[0] is written. It ends with the last token from index onward.
+                    // Only time[0] is written. It holds the token at index.
                     int j = 0;     //j is also iterator in time
                     if (index != 6)
                     {
@@ -450,6 +449,7 @@ namespace SelmeLor
                                 time[j] = Double.Parse(tokenholding3[i]);
 
                             }
+                            break;
                         }
 
                     }
@@ -595,8 +595,7 @@ namespace SelmeLor
                 //Load user speed data
                 do
                 {
-                    // j stays 0, so time[0] ends with the last token from index to the end of the
-                    // line.
+                    // j stays 0, so time[0] holds the token at index.
                     int j = 0;     //j is also iterator in time
                     if (index != 6)
                     {
@@ -611,6 +610,7 @@ namespace SelmeLor
                                 time[j] = Double.Parse(tokenholding3[i]);
                                
                             }
+                            break;
                         }
 
                     }

@@ -125,7 +125,7 @@ namespace SelmeLor
                     int j = 0;
                     if (number != 7)
                     {
-                        for (int i = 0; i < split.Length; i++)
+                        for (int i = number; i < split.Length; i++)
                         {
                             // An "a" entry is stored as 0, and the scan goes on to the next field;
                             // the first numeric field ends it.
@@ -316,9 +316,7 @@ namespace SelmeLor
 
                 WRITEtopper.Close();
                 fsWRITE2.Close();
-                // number starts at 0 here, so when id "14" is not found the scan of the user line
-                // starts from field 0.
-                int number = 0;
+                int number = 7;
                 string[] getTest = speedDe.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
                 for (int k = 0; k < getTest.Length; k++)
                 {

@@ -30,7 +30,7 @@ namespace SelmeLor
 
             // The user file is resolved under the parent directory, not the directory used for the
             // average and topper files.
-            String path1 = di.FullName + @"\bralatra\Performance\PTUser.txt";
+            String path1 = di.FullName + @"\ln\Performance\PTUser.txt";
 
             try
             {
@@ -121,12 +121,9 @@ namespace SelmeLor
                     sr3.ReadLine();
                 sc3 = sr3.ReadLine();
 
-                // The topper rows are split on ',' only and keep empty entries. Empty fields
-                // therefore still take up column positions, unlike the RemoveEmptyEntries splits
-                // used for the other two files.
-                string[] linest1 = sc1.Split(',');
-                string[] linest2 = sc2.Split(',');
-                string[] linest3 = sc3.Split(',');
+                string[] linest1 = sc1.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
+                string[] linest2 = sc2.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
+                string[] linest3 = sc3.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
 
 
 
@@ -164,9 +161,7 @@ namespace SelmeLor
                     double sum = 0;
                     if (index != 6)
                     {
-                        // The bound stops one short of the last token. A score in that last slot
-                        // is never read, and the loop ends before pos reaches 3.
-                        for (int i = index; i < line.Length - 1; )
+                        for (int i = index; i < line.Length; )
                         {
                             // "a" marks an absent subject. It plots as 0 and adds nothing to the
                             // sum.
@@ -330,7 +325,7 @@ namespace SelmeLor
             DirectoryInfo di = Directory.GetParent(mydocpath);
             Directory.SetCurrentDirectory(di.FullName);
 
-            String path1 = di.FullName + @"\bralatra\Performance\PTUser.txt";
+            String path1 = di.FullName + @"\ln\Performance\PTUser.txt";
 
             try
             {
@@ -597,7 +592,7 @@ namespace SelmeLor
             DirectoryInfo di = Directory.GetParent(mydocpath);
             Directory.SetCurrentDirectory(di.FullName);
 
-            String path1 = di.FullName + @"\bralatra\Performance\PTUser.txt";
+            String path1 = di.FullName + @"\ln\Performance\PTUser.txt";
 
             try
             {

@@ -603,9 +603,9 @@ namespace SelmeLor
         /// </summary>
         private void TestWiceGraph_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The form is expected to be hosted two levels inside MdiMenu. Any other parent makes
-            // this cast throw an InvalidCastException.
-            MdiMenu mdi = (MdiMenu)this.Parent.Parent;
+            // The form is expected to be an MDI child of MdiMenu. Any other parent makes this
+            // cast throw an InvalidCastException.
+            MdiMenu mdi = (MdiMenu)this.MdiParent;
             mdi.VisibleToolBar();
             mdi.VisibleWebControl();
         }

@@ -226,7 +226,7 @@ namespace SelmeLor
                     }
                     i = 0;
                     total1 = 0;
-                    for (int j = 0; j < store42.Length; )
+                    for (int j = 1; j < store42.Length; )
                     {
                         if (store42[j].Equals("a"))
                         {
@@ -239,9 +239,7 @@ namespace SelmeLor
                         }
                         i++;
                         // The average and topper files are read at a fixed stride of six per
-                        // subject, so they are assumed to hold six columns per subject line. The
-                        // FT4 method reads from offset 0 in those files, the same as the others,
-                        // even though the user's offset depends on the test.
+                        // subject, so they are assumed to hold six columns per subject line.
                         j = j + 6;
                         if (i == 3)
                         {
@@ -252,7 +250,7 @@ namespace SelmeLor
 
                     i = 0;
                     total1 = 0;
-                    for (int j = 0; j < store43.Length; )
+                    for (int j = 1; j < store43.Length; )
                     {
                         if (store43[j].Equals("a"))
                         {
@@ -317,7 +315,7 @@ namespace SelmeLor
             // This moves the working directory up one level, the same as in FT2.
             Directory.SetCurrentDirectory(parent1.FullName);
             // The user's folder is found from Global.GetUserName under the parent directory.
-            string pathuser = parent1.FullName + @Global.GetUserName + @"\Performance\FTUser.txt";
+            string pathuser = parent1.FullName + @"\" + Global.GetUserName + @"\Performance\FTUser.txt";
 
             try
             {
@@ -484,7 +482,7 @@ namespace SelmeLor
                     }
                     i = 0;
                     total1 = 0;
-                    for (int j = 0; j < store42.Length; )
+                    for (int j = 2; j < store42.Length; )
                     {
                         if (store42[j].Equals("a"))
                         {
@@ -506,7 +504,7 @@ namespace SelmeLor
 
                     i = 0;
                     total1 = 0;
-                    for (int j = 0; j < store43.Length; )
+                    for (int j = 2; j < store43.Length; )
                     {
                         if (store43[j].Equals("a"))
                         {
@@ -565,7 +563,7 @@ namespace SelmeLor
             DirectoryInfo parent1 = Directory.GetParent(dir2);
             // This method does not change the working directory, unlike FT2 and FT3, so the next
             // call starts from the directory LoadPath leaves.
-            string pathuser = parent1.FullName + @Global.GetUserName + @"\Performance\FTUser.txt";
+            string pathuser = parent1.FullName + @"\" + Global.GetUserName + @"\Performance\FTUser.txt";
             zc.GraphPane.CurveList.Clear();
                 try
             {
@@ -732,7 +730,7 @@ namespace SelmeLor
                     }
                     i = 0;
                     total1 = 0;
-                    for (int j = 0; j < store42.Length; )
+                    for (int j = 3; j < store42.Length; )
                     {
                         if (store42[j].Equals("a"))
                         {
@@ -754,7 +752,7 @@ namespace SelmeLor
 
                     i = 0;
                     total1 = 0;
-                    for (int j = 0; j < store43.Length; )
+                    for (int j = 3; j < store43.Length; )
                     {
                         if (store43[j].Equals("a"))
                         {

@@ -209,10 +209,10 @@ namespace SelmeLor
 
                     f1 = 0;
                     sum = 0;
-                    // Average values are always taken from the first column of each row, with a
+                    // Average values are taken from this test's column of each row, with a
                     // fixed stride of 6. So this file's rows must hold six entries each: indices
-                    // 0, 6 and 12 are read.
-                    for (int z = 0; z < FT5User1.Length; )
+                    // 4, 10 and 16 are read.
+                    for (int z = 4; z < FT5User1.Length; )
                     {
                         if (FT5User1[z].Equals("a"))
                         {
@@ -238,7 +238,7 @@ namespace SelmeLor
                     f1 = 0;
                     sum = 0;
                     // The topper file uses the same fixed six-column layout as the average file.
-                    for (int z = 0; z < FT5User2.Length; )
+                    for (int z = 4; z < FT5User2.Length; )
                     {
                         if (FT5User2[z].Equals("a"))
                         {
@@ -485,8 +485,8 @@ namespace SelmeLor
                     f1 = 0;
                     sum = 0;
                     // The average and topper rows are read with a fixed stride of 6, starting at
-                    // column 0.
-                    for (int z = 0; z < FT5User1.Length; )
+                    // column 5.
+                    for (int z = 5; z < FT5User1.Length; )
                     {
                         if (FT5User1[z].Equals("a"))
                         {
@@ -511,7 +511,7 @@ namespace SelmeLor
 
                     f1 = 0;
                     sum = 0;
-                    for (int z = 0; z < FT5User2.Length; )
+                    for (int z = 5; z < FT5User2.Length; )
                     {
                         if (FT5User2[z].Equals("a"))
                         {
