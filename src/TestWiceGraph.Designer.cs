@@ -142,7 +142,7 @@ namespace SelmeLor
             this.cmbTest.FormattingEnabled = true;
             this.cmbTest.Location = new System.Drawing.Point(270, 190);
             this.cmbTest.Name = "cmbTest";
-            this.cmbTest.Size = new System.Drawing.Size(110, 21);
+            this.cmbTest.Size = new System.Drawing.Size(100, 21);
             this.cmbTest.TabIndex = 6;
             this.cmbTest.SelectedIndexChanged += new System.EventHandler(this.cmbTest_SelectedIndexChanged_1);
             // 
