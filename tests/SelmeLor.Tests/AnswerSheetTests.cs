@@ -8,7 +8,7 @@ namespace SelmeLor.Tests
     public class AnswerSheetTests
     {
         // The answer folder <root>\ln\Answer\_<test>, under a test name of its own so no other answers are touched.
-        static readonly string Answers = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", "..", "ln", "Answer", "_SheetTest"));
+        static readonly string Answers = Path.Combine(Ui.Root, "ln", "Answer", "_SheetTest");
 
         /// Builds the sheet as TestPanel does, shown in a form: rows for questions 1 (S) to 4 (E), four digit columns.
         static OMRsheet Sheet(Form host)

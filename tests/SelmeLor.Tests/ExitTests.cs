@@ -56,7 +56,7 @@ namespace SelmeLor.Tests
             Global.GetUserName = "ln";
             var menu = new MdiMenu();
             menu.Show();
-            string folder = Path.Combine(Application.StartupPath, "..", "..", "..", "ln", "Messages");
+            string folder = Path.Combine(Ui.Root, "ln", "Messages");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "GetMessage.txt"),
                 "Admin#Welcome#Hello there#01/12/2026;Tutor#Homework#Solve PT1 again#02/12/2026;");

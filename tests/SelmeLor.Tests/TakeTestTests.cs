@@ -8,13 +8,7 @@ namespace SelmeLor.Tests
 {
     public class TakeTestTests
     {
-        // <root> is three folders above the program's folder, as the program climbs.
-        static readonly string Root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", ".."));
-
-        // An exception in a handler fails the test at once, instead of opening Mono's error dialog.
-        static TakeTestTests() { Application.ThreadException += (s, e) => { throw e.Exception; }; }
-
-        static string Read(params string[] path) { return File.ReadAllText(Path.Combine(new[] { Root }.Concat(path).ToArray())); }
+        static string Read(params string[] path) { return File.ReadAllText(Path.Combine(new[] { Ui.Root }.Concat(path).ToArray())); }
 
         static string[] Lines(params string[] path) { return Read(path).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray(); }
 
@@ -31,7 +25,7 @@ namespace SelmeLor.Tests
             Global.GetUserName = "ln";
             // The sample must be in <exe>\PT1 (the test host's folder may not be the build output),
             // from where the program moves it to <root>\Test_File\PT1.
-            string paper = Path.Combine(Root, "Test_File", "PT1"), answers = Path.Combine(Root, "ln", "Answer", "_PT1");
+            string paper = Path.Combine(Ui.Root, "Test_File", "PT1"), answers = Path.Combine(Ui.Root, "ln", "Answer", "_PT1");
             if (Directory.Exists(paper)) Directory.Delete(paper, true);
             if (Directory.Exists(answers)) Directory.Delete(answers, true);
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "PT1"));
@@ -46,7 +40,7 @@ namespace SelmeLor.Tests
             menu.CreateLandPage();
             Ui.Pump();
             // MakeUserPerformance starts the file afresh when there is none.
-            File.Delete(Path.Combine(Root, "ln", "Performance", "PTUser.txt"));
+            File.Delete(Path.Combine(Ui.Root, "ln", "Performance", "PTUser.txt"));
             Ui.Click(menu.MdiChildren.OfType<TakeTest>().Single(), "btnPT1_Click");
             var panel = menu.MdiChildren.OfType<TestPanel>().Single();
             Ui.Click(panel, "btnPause_Click");

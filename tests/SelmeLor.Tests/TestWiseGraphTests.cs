@@ -10,7 +10,6 @@ namespace SelmeLor.Tests
 {
     public class TestWiseGraphTests : IDisposable
     {
-        static readonly string Root = new DirectoryInfo(Application.StartupPath).Parent.Parent.Parent.FullName;
         static readonly string[] Ids = { "1,2,3,", "4,5,6,7,8,", "9,10,11,12,13,14," };
         readonly Dictionary<string, byte[]> saved = new Dictionary<string, byte[]>();
 
@@ -26,7 +25,7 @@ namespace SelmeLor.Tests
 
         void Put(string path, string text)
         {
-            path = Path.Combine(Root, path);
+            path = Path.Combine(Ui.Root, path);
             if (!saved.ContainsKey(path)) saved[path] = File.Exists(path) ? File.ReadAllBytes(path) : null;
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, text);

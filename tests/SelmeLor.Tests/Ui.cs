@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,6 +13,13 @@ namespace SelmeLor.Tests
     static class Ui
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <root>, three folders above the program's folder, as the program climbs. Under dotnet test
+        /// the program's folder is the test host's.
+        public static readonly string Root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", ".."));
+
+        /// An exception in a handler fails the test at once, instead of opening Mono's error dialog.
+        static Ui() { Application.ThreadException += (s, e) => { throw e.Exception; }; }
 
         public static object Call(object target, string method, params object[] args)
         {

@@ -11,8 +11,6 @@ namespace SelmeLor.Tests
 {
     public class ViewTestTests
     {
-        static readonly string Root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", ".."));
-
         /// The colour of the mark a check box draws in its state, "" when it draws none.
         static string Mark(KryptonCheckBox c)
         {
@@ -47,7 +45,7 @@ namespace SelmeLor.Tests
             // DisableOmr makes the choice and match rows read-only (it does not visit the bubbles).
             Assert.All(rows.Take(6).SelectMany(Ui.Find<RadioButton>), r => Assert.False(r.Enabled));
             // WebBrowser has no engine under Mono: the page was navigated to as <current folder>\PT1.html.
-            Assert.Equal(Path.Combine(Root, "Test_File", "PT1"), Directory.GetCurrentDirectory());
+            Assert.Equal(Path.Combine(Ui.Root, "Test_File", "PT1"), Directory.GetCurrentDirectory());
 
             var cmbTest = Ui.Get<ComboBox>(view, "cmbTest");
             string said = null;
