@@ -255,7 +255,7 @@ namespace SelmeLor
                     {
                         PerformancePanel mewWindow = new PerformancePanel();
                         mewWindow.MdiParent = this;
-                        mewWindow.Dock = DockStyle.Fill;
+                        // Not docked, like the test panel: the chart panel is maximized by its designer.
                         mewWindow.Show();
                         this.lblwelcome.Text = Global.GetUserName + "You are in Subjectwise Performance Panel";
                     }

@@ -578,13 +578,11 @@ namespace SelmeLor
             }
         }
         /// <summary>
-        /// Assumes the form is hosted two parent levels below an MdiMenu. If it is shown on its own
-        /// or placed at a different depth, Parent is null or the cast fails, and an exception is
-        /// thrown while the form is closing.
+        /// Assumes the form is an MDI child of an MdiMenu.
         /// </summary>
         private void PerformancePanel_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MdiMenu m1 = (MdiMenu)this.Parent.Parent;
+            MdiMenu m1 = (MdiMenu)this.MdiParent;
             // Restores the parent menu's web control when this panel closes.
             m1.VisibleWebControl();
         }

@@ -618,16 +618,14 @@ namespace SelmeLor
                 // Maths Score trend is reached only when flag is 'm'. The button style is set
                 // before any chart is drawn.
                 SetMathButtonstyle();
-                // The text and drawers in this block are the Chemistry score trend ones, so this
-                // path shows the same graph and wording as flag 'c'.
                 if (cmbTest.SelectedItem.ToString() == "Full Test")
                 {
-                    lblTabInfo.Text = "This graph shows your Score trend in Chemistry in comparison to the Topper and Average over all Full tests you have taken.";
+                    lblTabInfo.Text = "This graph shows your Score trend in Maths in comparison to the Topper and Average over all Full tests you have taken.";
                     if (IsTestPresent("FT"))
                     {
                         EnableTrendTab();
                         lblTrendInfo.Visible = false;
-                        TrendScoreChemistryFT(zedGraphControl3);
+                        TrendScoreMathFT(zedGraphControl3);
                     }
                     else
                     {
@@ -639,12 +637,12 @@ namespace SelmeLor
                 }
                 if (cmbTest.SelectedItem.ToString() == "Cumulative Test")
                 {
-                    lblTabInfo.Text = "This graph shows your Score trend in Chemistry in comparison to the Topper and Average over all Cumulative tests you have taken.";
+                    lblTabInfo.Text = "This graph shows your Score trend in Maths in comparison to the Topper and Average over all Cumulative tests you have taken.";
                     if (IsTestPresent("CT"))
                     {
                         EnableTrendTab();
                         lblTrendInfo.Visible = false;
-                        TrendScoreChemistryCT(zedGraphControl3);
+                        TrendScoreMathCT(zedGraphControl3);
                     }
                     else
                     {
@@ -656,12 +654,12 @@ namespace SelmeLor
                 }
                 if (cmbTest.SelectedItem.ToString() == "Part Test")
                 {
-                    lblTabInfo.Text = "This graph shows your Score trend in Chemistry in comparison to the Topper and Average over all Part tests you have taken.";
+                    lblTabInfo.Text = "This graph shows your Score trend in Maths in comparison to the Topper and Average over all Part tests you have taken.";
                     if (IsTestPresent("PT"))
                     {
                         EnableTrendTab();
                         lblTrendInfo.Visible = false;
-                        TrendScoreChemistryPT(zedGraphControl3);
+                        TrendScoreMathPT(zedGraphControl3);
                     }
                     else
                     {
