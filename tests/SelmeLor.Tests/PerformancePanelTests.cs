@@ -18,12 +18,7 @@ namespace SelmeLor.Tests
         {
             foreach (var d in new[] { Path.Combine(Ui.Root, "Common"), Path.Combine(Ui.Root, "ln", "Performance") })
                 if (Directory.Exists(d)) Directory.Delete(d, true);
-            foreach (var d in new[] { "Common", "Performance" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, d));
-                foreach (var f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, d)))
-                    File.Copy(f, Path.Combine(Application.StartupPath, d, Path.GetFileName(f)), true);
-            }
+            Ui.Ship("Common", "Performance");
             Global.GetUserName = "ln";
             var menu = new MdiMenu();
             menu.Show();

@@ -28,12 +28,7 @@ namespace SelmeLor.Tests
             string paper = Path.Combine(Ui.Root, "Test_File", "PT1"), answers = Path.Combine(Ui.Root, "ln", "Answer", "_PT1");
             if (Directory.Exists(paper)) Directory.Delete(paper, true);
             if (Directory.Exists(answers)) Directory.Delete(answers, true);
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "PT1"));
-            foreach (var f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PT1")))
-            {
-                string to = Path.Combine(Application.StartupPath, "PT1", Path.GetFileName(f));
-                if (!File.Exists(to)) File.Copy(f, to);
-            }
+            Ui.Ship("PT1");
 
             var menu = new MdiMenu();
             menu.Show();

@@ -21,6 +21,18 @@ namespace SelmeLor.Tests
         /// An exception in a handler fails the test at once, instead of opening Mono's error dialog.
         static Ui() { Application.ThreadException += (s, e) => { throw e.Exception; }; }
 
+        /// Puts the shipped data folders (copied into the test output) beside the program, where the
+        /// program picks them up.
+        public static void Ship(params string[] folders)
+        {
+            foreach (var d in folders)
+            {
+                Directory.CreateDirectory(Path.Combine(Application.StartupPath, d));
+                foreach (var f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, d)))
+                    File.Copy(f, Path.Combine(Application.StartupPath, d, Path.GetFileName(f)), true);
+            }
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             var m = target.GetType().GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == args.Length);
