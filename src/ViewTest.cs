@@ -469,8 +469,7 @@ namespace SelmeLor
         }
         /// <summary>
         /// Same name-based walk as VisibleCheckBox, starting from the form's own Controls. It
-        /// disables radio buttons so restored answers cannot be edited. ELLIPSE1 items are not
-        /// visited here.
+        /// disables radio buttons so restored answers cannot be edited.
         /// </summary>
         public void DisableOmr()
         {
@@ -547,6 +546,18 @@ namespace SelmeLor
                                                             r.Enabled = false;
                                                         }
 
+                                                    }
+                                                }
+                                                if (str5.Contains("ELLIPSE1"))
+                                                {
+                                                    ELLIPSE1 ep = (ELLIPSE1)this.Controls[i].Controls[j].Controls[k].Controls[l].Controls[m];
+                                                    foreach (Control column in ep.Controls["flowLayoutPanel1"].Controls)
+                                                    {
+                                                        foreach (Control r in column.Controls)
+                                                        {
+                                                            if (r.Name.Contains("radioButton"))
+                                                                r.Enabled = false;
+                                                        }
                                                     }
                                                 }
                                             }

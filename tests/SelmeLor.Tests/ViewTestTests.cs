@@ -42,8 +42,8 @@ namespace SelmeLor.Tests
                 CheckState.Indeterminate, CheckState.Checked, CheckState.Unchecked }, boxes.Select(c => c.CheckState).ToArray());
             Assert.Equal(new[] { "right", "wrong", "", "right", "", "wrong", "right" }, boxes.Select(Mark).ToArray());
             Assert.All(boxes, c => Assert.True(c.Visible));
-            // DisableOmr makes the choice and match rows read-only (it does not visit the bubbles).
-            Assert.All(rows.Take(6).SelectMany(Ui.Find<RadioButton>), r => Assert.False(r.Enabled));
+            // DisableOmr makes every row read-only.
+            Assert.All(rows.SelectMany(Ui.Find<RadioButton>), r => Assert.False(r.Enabled));
             // WebBrowser has no engine under Mono: the page was navigated to as <current folder>\PT1.html.
             Assert.Equal(Path.Combine(Ui.Root, "Test_File", "PT1"), Directory.GetCurrentDirectory());
 
