@@ -12,9 +12,9 @@ namespace SelmeLor
         /// <summary>
         /// Plots three maths score curves (the student, the class average and the top scorer) over
         /// six tests. A missing score file ends the method quietly, with any curves already
-        /// cleared.
+        /// cleared. The files are the CT ones, or the PT ones for the part-test graph.
         /// </summary>
-        private void TrendScoreMathCT(ZedGraph.ZedGraphControl zc)
+        private void TrendScoreMathCT(ZedGraph.ZedGraphControl zc, string test = "CT")
         {
             LoadPath();
             SetMathButtonstyle();
@@ -23,8 +23,8 @@ namespace SelmeLor
                 
             // These paths are built before the working directory changes, so the average and
             // top-scorer files are read from the original folder.
-            string Avg_file = Directory.GetCurrentDirectory() + "\\CTAvg.txt";
-                string top_file = Directory.GetCurrentDirectory() + "\\CTTopper.txt";
+            string Avg_file = Directory.GetCurrentDirectory() + "\\" + test + "Avg.txt";
+                string top_file = Directory.GetCurrentDirectory() + "\\" + test + "Topper.txt";
 
                 string CurrDir = Directory.GetCurrentDirectory();
                 DirectoryInfo indexded_dir = Directory.GetParent(CurrDir);
@@ -32,7 +32,7 @@ namespace SelmeLor
                 // every later relative path in the program resolves from the parent folder.
                 Directory.SetCurrentDirectory(indexded_dir.FullName);
 
-                string User = indexded_dir.FullName + "\\ln\\Performance\\CTUser.txt";
+                string User = indexded_dir.FullName + "\\ln\\Performance\\" + test + "User.txt";
                 try
                 {
 

@@ -277,9 +277,9 @@ namespace SelmeLor
         #region Trend Chemistry CT
         /// <summary>
         /// Draws the chemistry accuracy trend from the same CT files as physics, but from the rows
-        /// further down.
+        /// further down. The full-test graph passes "FT" as test to read the FT files.
         /// </summary>
-        private void TrendAccChemistryCT(ZedGraphControl zc, int draw)
+        private void TrendAccChemistryCT(ZedGraphControl zc, int draw, string test = "CT")
         {
 
             #region Trend Grpah Chemistry C
@@ -298,13 +298,13 @@ namespace SelmeLor
             string AvgCPath, TopCPath, strFilePath, CPath;
 
 
-            AvgCPath = Directory.GetCurrentDirectory() + @"\CTAvg.txt";
-            TopCPath = Directory.GetCurrentDirectory() + @"\CTTopper.txt";
+            AvgCPath = Directory.GetCurrentDirectory() + @"\" + test + "Avg.txt";
+            TopCPath = Directory.GetCurrentDirectory() + @"\" + test + "Topper.txt";
             CPath = Directory.GetCurrentDirectory();
             DirectoryInfo parentPath = Directory.GetParent(CPath);
             // This moves the process working directory up one level, as in the physics method.
             Directory.SetCurrentDirectory(parentPath.FullName);
-            strFilePath = parentPath.FullName + @"\ln\Performance\CTUser.txt";
+            strFilePath = parentPath.FullName + @"\ln\Performance\" + test + "User.txt";
 
 
 
@@ -512,9 +512,9 @@ namespace SelmeLor
         #region Trend Maths CT
 
         /// <summary>
-        /// Draws the maths accuracy trend from the same CT files.
+        /// Draws the maths accuracy trend from the same CT files, or the FT ones when test is "FT".
         /// </summary>
-        private void TrendAccMathCT(ZedGraphControl zc, int draw)
+        private void TrendAccMathCT(ZedGraphControl zc, int draw, string test = "CT")
         {
 
             #region Trend Grpah Maths C
@@ -532,13 +532,13 @@ namespace SelmeLor
             string AvgCPath, TopCPath, strFilePath, CPath;
 
 
-            AvgCPath = Directory.GetCurrentDirectory() + @"\CTAvg.txt";
-            TopCPath = Directory.GetCurrentDirectory() + @"\CTTopper.txt";
+            AvgCPath = Directory.GetCurrentDirectory() + @"\" + test + "Avg.txt";
+            TopCPath = Directory.GetCurrentDirectory() + @"\" + test + "Topper.txt";
             CPath = Directory.GetCurrentDirectory();
             DirectoryInfo parentPath = Directory.GetParent(CPath);
             // This moves the working directory for the whole process up one level.
             Directory.SetCurrentDirectory(parentPath.FullName);
-            strFilePath = parentPath.FullName + @"\ln\Performance\CTUser.txt";
+            strFilePath = parentPath.FullName + @"\ln\Performance\" + test + "User.txt";
 
 
 

@@ -525,21 +525,21 @@ namespace SelmeLor
 
         /// <summary>
         /// The chapter-test physics graph reads the CT files, using the same row layout as the
-        /// full-test files: the third line of each.
+        /// full-test files: the third line of each. The part-test graph passes "PT" as test.
         /// </summary>
-        void TrendScorePhysicsCT(ZedGraph.ZedGraphControl zc)
+        void TrendScorePhysicsCT(ZedGraph.ZedGraphControl zc, string test = "CT")
         {
             LoadPath();
             SetPhyButtonstyle();
             zc.GraphPane.CurveList.Clear();
-            // The chapter-test average and topper files are also read from the working directory
-            // before it moves up one level.
-            string path1 = Directory.GetCurrentDirectory() + @"\CTAvg.txt";
-            string path3 = Directory.GetCurrentDirectory() + @"\CTTopper.txt";
+            // The average and topper files are also read from the working directory before it
+            // moves up one level.
+            string path1 = Directory.GetCurrentDirectory() + @"\" + test + "Avg.txt";
+            string path3 = Directory.GetCurrentDirectory() + @"\" + test + "Topper.txt";
             string curntDir = Directory.GetCurrentDirectory();
             DirectoryInfo parentInfo = Directory.GetParent(curntDir);
             Directory.SetCurrentDirectory(parentInfo.FullName);
-            string path = parentInfo.FullName + @"\ln\Performance\CTUser.txt";
+            string path = parentInfo.FullName + @"\ln\Performance\" + test + "User.txt";
             try
             {
                 ZedGraph.GraphPane myPane = zc.GraphPane;
@@ -685,19 +685,19 @@ namespace SelmeLor
 
         /// <summary>
         /// The chapter-test chemistry graph reads the fifth line of each CT file, the same as the
-        /// full-test chemistry graph.
+        /// full-test chemistry graph. The part-test graph passes "PT" as test.
         /// </summary>
-        void TrendScoreChemistryCT(ZedGraph.ZedGraphControl zc)
+        void TrendScoreChemistryCT(ZedGraph.ZedGraphControl zc, string test = "CT")
         {
             LoadPath();
             SetChemButtonstyle();
             zc.GraphPane.CurveList.Clear();
-            string path1 = Directory.GetCurrentDirectory() + @"\CTAvg.txt";
-            string path3 = Directory.GetCurrentDirectory() + @"\CTTopper.txt";
+            string path1 = Directory.GetCurrentDirectory() + @"\" + test + "Avg.txt";
+            string path3 = Directory.GetCurrentDirectory() + @"\" + test + "Topper.txt";
             string curntDir = Directory.GetCurrentDirectory();
             DirectoryInfo parentInfo = Directory.GetParent(curntDir);
             Directory.SetCurrentDirectory(parentInfo.FullName);
-            string path = parentInfo.FullName + @"\ln\Performance\CTUser.txt";
+            string path = parentInfo.FullName + @"\ln\Performance\" + test + "User.txt";
             try
             {
 
