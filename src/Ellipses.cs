@@ -50,6 +50,19 @@ namespace SelmeLor
             return Directory.CreateDirectory(root.FullName + "\\" + Global.GetUserName + "\\Answer\\_" + t).FullName + "\\EllipseAnswers.txt";
         }
         /// <summary>
+        /// The entries of the answer file, created if missing, after a leading comma that lets
+        /// the first entry be found or removed as ",entry," like the others.
+        /// </summary>
+        string Entries(string file)
+        {
+            FileStream f = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Read);
+            StreamReader f1 = new StreamReader(f);
+            string line = "," + f1.ReadLine();
+            f1.Close();
+            f.Close();
+            return line;
+        }
+        /// <summary>
         /// "question#column" of this column; the digit follows it in the entry.
         /// </summary>
         string Key()
@@ -72,12 +85,7 @@ namespace SelmeLor
             }
             string key = Key();
             string file = AnswerFile(Global.GetTesttype);
-            FileStream f = new FileStream(file, FileMode.OpenOrCreate, FileAccess.Read);
-            StreamReader f1 = new StreamReader(f);
-            // The leading comma lets the first entry be removed like the others.
-            string line = "," + f1.ReadLine();
-            f1.Close();
-            f.Close();
+            string line = Entries(file);
             for (int k = 0; k < 10; k++)
             {
                 line = line.Replace("," + key + k + ",", ",");
@@ -105,11 +113,7 @@ namespace SelmeLor
         /// </summary>
         public void RestoreElip(string test)
         {
-            FileStream f = new FileStream(AnswerFile(test), FileMode.OpenOrCreate, FileAccess.Read);
-            StreamReader f1 = new StreamReader(f);
-            string line = "," + f1.ReadLine();
-            f1.Close();
-            f.Close();
+            string line = Entries(AnswerFile(test));
             string key = Key();
             for (int k = 0; k < Controls.Count; k++)
             {
