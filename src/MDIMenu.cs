@@ -45,10 +45,15 @@ namespace SelmeLor
         /// </summary>   
         private void DisableOMR()
         {
-            // This walks the control tree of a new ViewTest instance. It matches controls by
+            // This walks the control tree of the displayed ViewTest child. It matches controls by
             // substring of their Name, so renaming a panel or control in the designer stops it
             // being found, with no error raised.
-            ViewTest viewTest = new ViewTest();
+            ViewTest viewTest = null;
+            foreach (Form childForm in this.MdiChildren)
+            {
+                if (childForm is ViewTest) viewTest = (ViewTest)childForm;
+            }
+            if (viewTest == null) return;
             int mainCount = viewTest.Controls.Count;
             for (int i = 0; i < mainCount; i++)
             {
@@ -217,7 +222,7 @@ namespace SelmeLor
                 prevTest.Show();
                 this.lblwelcome.Text = Global.GetUserName + ",You are in Explanation Panel";
                 // DisableOMR runs after Show so that the explanation panel is already parented and
-                // visible. It builds its own ViewTest to walk.
+                // visible. It walks the ViewTest shown above.
                 DisableOMR();   
                 // The toolbar stays hidden while explanations are shown. VisibleToolBar is public
                 // so other forms can restore it.
