@@ -253,11 +253,11 @@ namespace SelmeLor
                     }
                     catch (FileNotFoundException ex1)
                     {
-                        // A missing file is created empty. The break then leaves the row loop, so
-                        // no later row of any type is restored on this call.
+                        // A missing file is created empty, and the loop moves on to the next row,
+                        // so later rows are still restored on this call.
                         var fst = new FileStream(Directory.GetCurrentDirectory() + "\\MTChoiceAnswers.Txt", FileMode.Create, FileAccess.Write);
                         fst.Close();
-                        break;
+                        continue;
                     }
                 }
                 if (str.Contains("Match"))
@@ -324,8 +324,8 @@ namespace SelmeLor
                     }
                     catch (FileNotFoundException ex1)
                     {
-                        // Unlike the multiple-choice case, there is no break here, so the
-                        // remaining rows are still restored.
+                        // As in the multiple-choice case, the remaining rows are still
+                        // restored.
                         var fst = new FileStream(Directory.GetCurrentDirectory() + "\\MatchAnswers.Txt", FileMode.Create, FileAccess.Write);
                         fst.Close();
                     }
