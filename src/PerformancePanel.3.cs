@@ -74,7 +74,7 @@ namespace SelmeLor
                         UsernameReader.ReadLine();
                     }
                     
-                    UsernameData = UsernameReader.ReadLine();
+                    UsernameData = UsernameReader.ReadLine() ?? String.Empty;
                     // arr1 holds the separators. Empty entries are dropped so that doubled
                     // separators do not produce blank tokens, which Double.Parse would reject.
                     string[] strValuesTemp = UsernameData.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
@@ -291,7 +291,7 @@ namespace SelmeLor
                     {
                         UsernameReader.ReadLine();
                     }
-                    UsernameData = UsernameReader.ReadLine();
+                    UsernameData = UsernameReader.ReadLine() ?? String.Empty;
                     string[] strValuesTemp = UsernameData.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
                     int intValues = strValuesTemp.Length;
                     double[] intValuesarr = new double[intValues];
@@ -494,7 +494,7 @@ namespace SelmeLor
                         UsernameReader.ReadLine();
                     }
                     
-                    UsernameData = UsernameReader.ReadLine();
+                    UsernameData = UsernameReader.ReadLine() ?? String.Empty;
                     string[] strValuesTemp = UsernameData.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
                     int intValues = strValuesTemp.Length;
                     double[] intValuesarr = new double[intValues];
@@ -697,7 +697,7 @@ namespace SelmeLor
                         UsernameReader.ReadLine();
                     }
                     
-                    UsernameData = UsernameReader.ReadLine();
+                    UsernameData = UsernameReader.ReadLine() ?? String.Empty;
                     string[] strValuesTemp = UsernameData.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
                     int intValues = strValuesTemp.Length;
                     double[] intValuesarr = new double[intValues];
