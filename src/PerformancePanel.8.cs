@@ -87,8 +87,8 @@ namespace SelmeLor
                 #region Read from File and Plot Graph
                 // If any of the three files is missing, FileNotFoundException is swallowed below
                 // and the pane is left with the axis settings and titles already applied but no
-                // curves. In this method a missing directory raises DirectoryNotFoundException,
-                // which is not caught.
+                // curves. A missing directory raises DirectoryNotFoundException, which is
+                // swallowed the same way.
                 FileStream fsContestant = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
                 StreamReader srContestant = new StreamReader(fsContestant);
                 FileStream fsAvgData = new FileStream(AvgCPath, FileMode.Open, FileAccess.Read);
@@ -266,6 +266,7 @@ namespace SelmeLor
 
             }
             catch (FileNotFoundException) { }
+            catch (DirectoryNotFoundException) { }
 
 
             #endregion
