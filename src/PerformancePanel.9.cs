@@ -61,7 +61,7 @@ namespace SelmeLor
 
                 // The first line of the user file is the legend text for the student's curve. A
                 // file with no lines makes ReadLine return null, and Trim then throws a
-                // NullReferenceException, which the catch blocks below do not handle.
+                // NullReferenceException, which is caught below like a missing file.
                 string t1 = r.ReadLine().Trim();
                 // After the legend line, skipping one more line lands on the third line of the
                 // file, which holds the physics scores. Chemistry skips 3 to reach the fifth line,
@@ -196,6 +196,9 @@ namespace SelmeLor
             {
             }
             catch (DirectoryNotFoundException dnf)
+            {
+            }
+            catch (NullReferenceException nre)
             {
             }
         }
@@ -355,6 +358,9 @@ namespace SelmeLor
             {
             }
             catch (DirectoryNotFoundException dnf)
+            {
+            }
+            catch (NullReferenceException nre)
             {
             }
         }
@@ -521,6 +527,9 @@ namespace SelmeLor
             catch (DirectoryNotFoundException dnf)
             {
             }
+            catch (NullReferenceException nre)
+            {
+            }
         }
 
         /// <summary>
@@ -676,6 +685,12 @@ namespace SelmeLor
 
             }//File Not Found
             catch (FileNotFoundException fnf)
+            {
+            }
+            catch (DirectoryNotFoundException dnf)
+            {
+            }
+            catch (NullReferenceException nre)
             {
             }
 
@@ -838,6 +853,12 @@ namespace SelmeLor
 
             }//File Not Found
             catch (FileNotFoundException fnf)
+            {
+            }
+            catch (DirectoryNotFoundException dnf)
+            {
+            }
+            catch (NullReferenceException nre)
             {
             }
 
