@@ -43,13 +43,13 @@ namespace SelmeLor
 					{
 						lblRank.Text = Global.GetUserName + " Your National Rank Range is:" + (Convert.ToInt32(f11) - 50) + " To " + f11;
 					}
-					// This if/else always assigns the label, so its text replaces whatever the two
-					// checks above set.
+					// Except for a rank of -1, this if/else assigns the label, so its text replaces
+					// whatever the 250000 check above set.
 					if (Convert.ToDouble(f11) > 50)
 					{
 						lblRank.Text = Global.GetUserName + " Your National Rank Range is:" + minimum.ToString() + " To " + maximum.ToString();
 					}
-					else
+					else if (f11.Trim() != "-1")
 					{
 						// At ranks of 50 or less the lower bound is the rank itself, so it never
 						// goes to zero or below. For example, 30 gives 30 To 80.
