@@ -158,9 +158,8 @@ namespace SelmeLor
                             total = total + double.Parse(userpcm[i]);
                         }
                         cnt1++;
-                        // Only arrLen from 0 to 4 moves i; with five or more other ids before the
-                        // last one, i never advances and the same entry is read until cnt1 reaches
-                        // 3.
+                        // Each step moves i by arrLen + 1, the number of ids in the line, so the
+                        // next pick is the same test in the next subject.
                         if (arrLen == 0)
                         {
                             i++;
@@ -177,9 +176,9 @@ namespace SelmeLor
                         {
                             i = i + 4;
                         }
-                        else if (arrLen == 4)
+                        else
                         {
-                            i = i + 5;
+                            i = i + arrLen + 1;
                         }
                         // After three picks (P, C, M) slot 3 receives their running sum, which
                         // becomes the PCM bar; slots 4 and 5 stay 0.
@@ -436,9 +435,9 @@ namespace SelmeLor
                         {
                             i = i + 4;
                         }
-                        else if (arrLen == 4)
+                        else
                         {
-                            i = i + 5;
+                            i = i + arrLen + 1;
                         }
                         if (cnt2 == 3)
                         {
@@ -679,9 +678,9 @@ namespace SelmeLor
                         {
                             i = i + 4;
                         }
-                        else if (arrLen == 4)
+                        else
                         {
-                            i = i + 5;
+                            i = i + arrLen + 1;
                         }
                         if (cnt2 == 3)
                         {
