@@ -509,9 +509,8 @@ namespace SelmeLor
                         }
                     }
                     p1 = 0;
-                    // The average and topper rows are read at index 2, the same position used for
-                    // PT3.
-                    for (int i = 2; i < strLines2.Length; i++)
+                    // The average and topper rows are read at index 3, the position after PT3.
+                    for (int i = 3; i < strLines2.Length; i++)
                     {
                         if (strLines2[i].Equals("a"))
                         {
@@ -522,7 +521,7 @@ namespace SelmeLor
                         break;
                     }
                     p1 = 0;
-                    for (int i = 2; i < strLines3.Length; i++)
+                    for (int i = 3; i < strLines3.Length; i++)
                     {
                         if (strLines3[i].Equals("a"))
                         {
@@ -687,7 +686,7 @@ namespace SelmeLor
                         }
                     }
                     p1 = 0;
-                    for (int i = 2; i < strLines2.Length; i++)
+                    for (int i = 4; i < strLines2.Length; i++)
                     {
                         if (strLines2[i].Equals("a"))
                         {
@@ -698,7 +697,7 @@ namespace SelmeLor
                         break;
                     }
                     p1 = 0;
-                    for (int i = 2; i < strLines3.Length; i++)
+                    for (int i = 4; i < strLines3.Length; i++)
                     {
                         if (strLines3[i].Equals("a"))
                         {
