@@ -129,8 +129,8 @@ namespace SelmeLor
                     // and the speed is not read.
                     if (start != 7)
                     {
-                        // Scans forward from the test's column. Each "a" entry keeps the speed at
-                        // 0 and moves to the next column. The first numeric entry is parsed and
+                        // Reads the test's column. An "a" entry keeps the speed at 0 and ends the
+                        // scan. A numeric entry is parsed and also
                         // ends the scan. double.Parse throws FormatException on other text, and
                         // that exception is not caught here.
                         for (int i = start; i < arr.Length; i++)
@@ -138,6 +138,7 @@ namespace SelmeLor
                             if (arr[i].Equals("a"))
                             {
                                 SpeedArray[j] = 0;
+                                break;
                             }
                             else
                             {
@@ -329,6 +330,7 @@ namespace SelmeLor
                             if (arr[i].Equals("a"))
                             {
                                 SpeedArray[j] = 0;
+                                break;
                             }
                             else
                             {
@@ -514,6 +516,7 @@ namespace SelmeLor
                             if (arr[i].Equals("a"))
                             {
                                 SpeedArray[j] = 0;
+                                break;
                             }
                             else
                             {
@@ -696,6 +699,7 @@ namespace SelmeLor
                             if (arr[i].Equals("a"))
                             {
                                 SpeedArray[j] = 0;
+                                break;
                             }
                             else
                             {
