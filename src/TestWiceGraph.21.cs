@@ -275,12 +275,11 @@ namespace SelmeLor
                     String[] strList = strs.Split(separator, System.StringSplitOptions.RemoveEmptyEntries);
 
                     yValsu = new double[strList.Length];
-                    // Every field in the speed row is parsed as a number. Only the average and
-                    // topper rows map "a" to 0.
+                    // As in the average and topper rows, "a" in the speed row is plotted as 0.
                     for (int i = 0; i < strList.Length; i++)
                     {
 
-                        value = double.Parse(strList[i]);
+                        value = strList[i] == "a" ? 0 : double.Parse(strList[i]);
                         yValsu[xVal] = value;
                         xVal++;
                     }
