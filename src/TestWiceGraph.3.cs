@@ -10,9 +10,8 @@ namespace SelmeLor
     /// Click handler for the tab strip. It redraws the chart of the selected tab from the test type
     /// in cmbTest and one more selection: the test number in cmbTestNo on tabs 0 to 2, or the
     /// parameter in cmbParameter on tab 3. Tabs are matched by index, so reordering TabPages
-    /// changes which chart each tab shows. SelectedItem.ToString() is called directly, so cmbTest
-    /// and the active second combo need a selection before any tab is clicked. The empty-string
-    /// checks only catch an item whose text is empty.
+    /// changes which chart each tab shows. The empty-string checks catch both a missing selection
+    /// and an item whose text is empty.
     /// </summary>
     private void tabControl1_Click(object sender, EventArgs e)
     {
@@ -31,14 +30,14 @@ namespace SelmeLor
         // The empty check compares untrimmed text, while the branches below compare trimmed text.
         // An item made only of spaces passes here, matches no test type, and the click then
         // changes nothing.
-        if(cmbTest.SelectedItem.ToString()!=string.Empty)
+        if(Convert.ToString(cmbTest.SelectedItem)!=string.Empty)
         {
           // Test types are checked one after another as independent ifs. Their names differ, so at
           // most one branch runs. A type other than the three names leaves the chart and
           // lblTabInfo as they were.
           if(cmbTest.SelectedItem.ToString().Trim()=="Part Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               // Part tests run from PT1 to PT5. Any other number matches no branch and leaves the
               // previous chart and description in place.
@@ -136,7 +135,7 @@ namespace SelmeLor
             }
             else
             {
-              // Reached only when the test-number text is empty. The message box takes the place
+              // Reached when no test number is selected or its text is empty. The message box takes the place
               // of the chart update, and the tab keeps its earlier contents.
               MessageBox.Show("Select Test Number");
             }
@@ -147,7 +146,7 @@ namespace SelmeLor
           {
             // Same untrimmed empty check as for Part Test. A number made only of spaces passes it
             // and matches no CT branch.
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               // Cumulative tests CT1 to CT5 are matched by independent ifs rather than an else-if
               // chain. A number can match only one of them, so the outcome is the same as a chain.
@@ -236,7 +235,7 @@ namespace SelmeLor
           // trimmed type text matches exactly, including case.
           if(cmbTest.SelectedItem.ToString().Trim()=="Full Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               // Full tests run from FT1 to FT6, one more than the part and cumulative sets. The
               // same six codes appear on the score and speed tabs.
@@ -339,7 +338,7 @@ namespace SelmeLor
         }
         else 
         {
-          // Reached only for a type item whose text is empty. No chart or description is changed.
+          // Reached when no type is selected or its text is empty. No chart or description is changed.
           MessageBox.Show("Please,Select Test Type");
         }
       }
@@ -348,11 +347,11 @@ namespace SelmeLor
       // fallthrough on unmatched values.
       if(tabControl1.SelectedTab==tabControl1.TabPages[1])
       {
-        if(cmbTest.SelectedItem.ToString()!=string.Empty)
+        if(Convert.ToString(cmbTest.SelectedItem)!=string.Empty)
         {
           if(cmbTest.SelectedItem.ToString().Trim()=="Part Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               if(cmbTestNo.SelectedItem.ToString().Trim()=="PT1")
               {
@@ -445,7 +444,7 @@ namespace SelmeLor
           // anything.
           if(cmbTest.SelectedItem.ToString().Trim()=="Cumulative Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               // Cumulative numbers are an else-if chain on this tab. As on the accuracy tab, only
               // the one matching code draws.
@@ -533,7 +532,7 @@ namespace SelmeLor
           // Full-test score charts. A number outside FT1 to FT6 leaves the tab unchanged.
           if(cmbTest.SelectedItem.ToString().Trim()=="Full Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               if(cmbTestNo.SelectedItem.ToString().Trim()=="FT1")
               {
@@ -641,11 +640,11 @@ namespace SelmeLor
       // branches mirror those of the accuracy and score tabs.
       if(tabControl1.SelectedTab==tabControl1.TabPages[2])
       {
-        if(cmbTest.SelectedItem.ToString()!=string.Empty)
+        if(Convert.ToString(cmbTest.SelectedItem)!=string.Empty)
         {
           if(cmbTest.SelectedItem.ToString().Trim()=="Part Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               if(cmbTestNo.SelectedItem.ToString().Trim()=="PT1")
               {
@@ -735,7 +734,7 @@ namespace SelmeLor
           }
           if(cmbTest.SelectedItem.ToString().Trim()=="Cumulative Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               if(cmbTestNo.SelectedItem.ToString().Trim()=="CT1")
               {
@@ -820,7 +819,7 @@ namespace SelmeLor
           }
           if(cmbTest.SelectedItem.ToString().Trim()=="Full Test")
           {
-            if(cmbTestNo.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbTestNo.SelectedItem)!=string.Empty)
             {
               if(cmbTestNo.SelectedItem.ToString().Trim()=="FT1")
               {
@@ -937,13 +936,13 @@ namespace SelmeLor
         cmbTestNo.Visible=false;
         // The test type is still read from cmbTest here. Only the second selection changes on this
         // tab.
-        if(cmbTest.SelectedItem.ToString()!=string.Empty)
+        if(Convert.ToString(cmbTest.SelectedItem)!=string.Empty)
         {
           if(cmbTest.SelectedItem.ToString().Trim()=="Part Test")
           {
             // The second selection checked on this tab is cmbParameter. cmbTestNo is hidden here,
             // and its value is not read.
-            if(cmbParameter.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbParameter.SelectedItem)!=string.Empty)
             {
               // IsTrend is given only the two-letter prefix of the test type, not a single test
               // code such as PT1.
@@ -990,7 +989,7 @@ namespace SelmeLor
           // Cumulative trend. It follows the Part Test block with the CT prefix.
           if(cmbTest.SelectedItem.ToString().Trim()=="Cumulative Test")
           {
-            if(cmbParameter.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbParameter.SelectedItem)!=string.Empty)
             {
               // The prefix passed here must match the start of the cumulative test codes used on
               // the other tabs, CT1 to CT5.
@@ -1028,7 +1027,7 @@ namespace SelmeLor
           // Full-test trend. It follows the Part Test block with the FT prefix.
           if(cmbTest.SelectedItem.ToString().Trim()=="Full Test")
           {
-            if(cmbParameter.SelectedItem.ToString()!=string.Empty)
+            if(Convert.ToString(cmbParameter.SelectedItem)!=string.Empty)
             {
               // The prefix passed here must match the start of the full test codes used on the
               // other tabs, FT1 to FT6.
@@ -1069,7 +1068,7 @@ namespace SelmeLor
         }
         else 
         {
-          // Reached only for a type item whose text is empty. The combo swap above has already
+          // Reached when no type is selected or its text is empty. The combo swap above has already
           // happened, so the parameter combo stays visible.
           MessageBox.Show("Seletc Test Type");
         }
