@@ -171,8 +171,8 @@ namespace SelmeLor
                         for (int z = m; z < FT5User.Length; )
                         {
                             // An absent mark "a" draws as zero and adds nothing to the total. Any
-                            // other non-numeric text makes double.Parse throw, and neither catch
-                            // below handles that.
+                            // other non-numeric text makes double.Parse throw, which a catch
+                            // below handles.
                             if (FT5User[z].Equals("a"))
                             {
                                 FT5score[f1] = 0;
@@ -285,6 +285,14 @@ namespace SelmeLor
                 zc.Refresh();
             }
             
+            catch (System.NullReferenceException NullReferenceE)
+            {
+                lblRank.Text = "";
+            }
+            catch (System.FormatException FormatE)
+            {
+                lblRank.Text = "";
+            }
             catch (System.IO.FileNotFoundException FileNotFoundE)
             {
                 lblRank.Text = "";
@@ -553,6 +561,14 @@ namespace SelmeLor
                 zc.Refresh();
             }
 
+            catch (System.NullReferenceException NullReferenceE)
+            {
+                lblRank.Text = "";
+            }
+            catch (System.FormatException FormatE)
+            {
+                lblRank.Text = "";
+            }
             catch (System.IO.FileNotFoundException FileNotFoundE)
             {
                 lblRank.Text = "";
@@ -577,9 +593,9 @@ namespace SelmeLor
             string str1 = Directory.GetCurrentDirectory();
             DirectoryInfo d = Directory.GetParent(str1);
             Directory.SetCurrentDirectory(d.FullName);
-            // The PT user file comes from the "ln" folder under the parent, not from the logged-in
-            // user's folder as in the FT charts.
-            String str2 = d.FullName + @"\ln\Performance\PTUser.txt";
+            // The PT user file comes from the logged-in user's folder under the parent, as in the
+            // FT charts.
+            String str2 = d.FullName + @"\" + Global.GetUserName + @"\Performance\PTUser.txt";
             zc.GraphPane.CurveList.Clear();
 
             try
@@ -699,7 +715,7 @@ namespace SelmeLor
                 fsq2.Close();
 
                 // 6 marks that no column named "1" was found. In that case the user's bars stay at
-                // zero. Only strides up to 5 columns are handled below.
+                // zero. Wider rows step by the full row width below.
                 int m = 6;
 
                 string[] strArrTestname = TName.Split(arr1, StringSplitOptions.RemoveEmptyEntries);
@@ -737,8 +753,7 @@ namespace SelmeLor
                                 sum = sum + double.Parse(FT5User[z]);
                             }
                             f1++;
-                            // A row width of 6 or more is not matched by any branch, so z does not
-                            // advance. The loop then rereads the same index until f1 reaches 3.
+                            // A row width of 6 or more steps z by the full row width, pos + 1.
                             if (pos == 0)
                                 z = z + 1;
                             else if (pos == 1)
@@ -749,6 +764,8 @@ namespace SelmeLor
                                 z = z + 4;
                             else if (pos == 4)
                                 z = z + 5;
+                            else
+                                z = z + pos + 1;
                             // After three subjects the total goes into slot 3, shown as the PCM
                             // bar.
                             if (f1 == 3)
@@ -840,6 +857,14 @@ namespace SelmeLor
                 zc.Refresh();
             }
 
+            catch (System.NullReferenceException NullReferenceE)
+            {
+                lblRank.Text = "";
+            }
+            catch (System.FormatException FormatE)
+            {
+                lblRank.Text = "";
+            }
             catch (System.IO.FileNotFoundException FileNotFoundE)
             {
                 lblRank.Text = "";
