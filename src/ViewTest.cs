@@ -96,11 +96,10 @@ namespace SelmeLor
                         int k = 0;
                         if (str[i] == '1')
                         {
-                            // Extends the run while the next character matches. The bound is not
-                            // rechecked here, so a run reaching the end of the scanned range can
-                            // read up to str.Length - 1 at most. The outer i++ then steps past the
-                            // run's last character.
-                            while (str[i] == str[i + 1])
+                            // Extends the run while the next character matches. The run stops
+                            // before the last two characters, which the loop after this one
+                            // handles. The outer i++ then steps past the run's last character.
+                            while (i + 1 < str.Length - 2 && str[i] == str[i + 1])
                             {
                                 k++;
                                 ++i;
@@ -116,7 +115,7 @@ namespace SelmeLor
                         // another type.
                         if (str[i] == '2')
                         {
-                            while (str[i] == str[i + 1])
+                            while (i + 1 < str.Length - 2 && str[i] == str[i + 1])
                             {
                                 k++;
                                 ++i;
@@ -127,7 +126,7 @@ namespace SelmeLor
                         }
                         if (str[i] == '3')
                         {
-                            while (str[i] == str[i + 1])
+                            while (i + 1 < str.Length - 2 && str[i] == str[i + 1])
                             {
                                 k++;
                                 ++i;
@@ -138,7 +137,7 @@ namespace SelmeLor
                         }
                         if (str[i] == '4')
                         {
-                            while (str[i] == str[i + 1])
+                            while (i + 1 < str.Length - 2 && str[i] == str[i + 1])
                             {
                                 k++;
                                 ++i;
@@ -149,8 +148,8 @@ namespace SelmeLor
                         }
                     }
                     // Each of the final two characters is added as its own one-question entry and
-                    // is never merged with the run before it. For example, "1111" gives "S3," from
-                    // the loop above, or "S2," where the run stops early, followed by "S1,S1,". A
+                    // is never merged with the run before it. For example, "1111" gives "S2," from
+                    // the loop above, followed by "S1,S1,". A
                     // file shorter than two characters makes j start below zero, and str[j] then
                     // throws.
                     for (int j = str.Length - 2; j <= str.Length - 1; j++)
