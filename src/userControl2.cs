@@ -105,7 +105,7 @@ namespace SelmeLor
                                 }
                             }
                             // The first entry has no leading comma, so it is checked here instead.
-                            // If its question matches, it is dropped whatever answer it holds.
+                            // If its question and answer match the withdrawn pick, it is dropped.
                             int t = 0;
                             string s5 = "";
                             int o = 0;
@@ -125,7 +125,7 @@ namespace SelmeLor
                             {
                                 bet += s3[st];
                             }
-                            if (s5 == m.getQuestionNo().ToString())
+                            if (s5 == m.getQuestionNo().ToString() && s3.StartsWith(s5 + "#" + this.Tag.ToString() + ","))
                             {
                                 s3 = bet;
                             }
@@ -210,7 +210,7 @@ namespace SelmeLor
                         {
                             bet += s3[st];
                         }
-                        if (s5 == SC1.getQuestionNo().ToString())
+                        if (s5 == SC1.getQuestionNo().ToString() && s3.StartsWith(s5 + "#" + this.Tag.ToString() + ","))
                         {
                             s3 = bet;
                         }
