@@ -160,8 +160,8 @@ namespace SelmeLor
                                 i += 3;
                             if (irow == 3)
                                 i += 4;
-                            if (irow == 4)
-                                i += 5;
+                            if (irow >= 4)
+                                i += irow + 1;
                             if (lent == 3)
                             {
                                 chRes[lent] = lsum;
@@ -413,8 +413,8 @@ namespace SelmeLor
                                 i += 3;
                             if (irow == 3)
                                 i += 4;
-                            if (irow == 4)
-                                i += 5;
+                            if (irow >= 4)
+                                i += irow + 1;
                             if (lent == 3)
                             {
                                 chRes[lent] = lsum;

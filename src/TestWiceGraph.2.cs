@@ -176,8 +176,7 @@ namespace SelmeLor
                             }
                             pos++;
 
-                            // Only flag values 0 to 4 move i. For six or more attempts, i never
-                            // advances and the same entry fills P, C and M.
+                            // Each step moves i by flag + 1, one full subject row.
                             if (flag == 0)
                             {
                                 i++;
@@ -194,9 +193,9 @@ namespace SelmeLor
                             {
                                 i += 4;
                             }
-                            else if (flag == 4)
+                            else if (flag >= 4)
                             {
-                                i += 5;
+                                i += flag + 1;
                             }
                             // Three subjects fill slots 0 to 2, and slot 3 takes the combined
                             // value that matches the "PCM" label.
@@ -469,9 +468,9 @@ namespace SelmeLor
                             {
                                 i += 4;
                             }
-                            else if (flag == 4)
+                            else if (flag >= 4)
                             {
-                                i += 5;
+                                i += flag + 1;
                             }
                             if (pos == 3)
                             {
@@ -736,9 +735,9 @@ namespace SelmeLor
                             {
                                 i += 4;
                             }
-                            else if (flag == 4)
+                            else if (flag >= 4)
                             {
-                                i += 5;
+                                i += flag + 1;
                             }
                             if (pos == 3)
                             {

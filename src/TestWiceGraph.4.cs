@@ -178,8 +178,7 @@ namespace SelmeLor
                 }
 
                 // The stride is one more than this value. For example, a tag line with three
-                // tokens gives nValue = 2, so k steps by 3. If the line has more than five tokens,
-                // k never moves and the loop repeats the same index until ni reaches 3.
+                // tokens gives nValue = 2, so k steps by 3.
                 int nValue = arrBCD.Length - 1;
 
                 // This body runs exactly once. arrFinal comes from Concanate and is dereferenced
@@ -216,8 +215,8 @@ namespace SelmeLor
                                 k += 3;
                             if (nValue == 3)
                                 k += 4;
-                            if (nValue == 4)
-                                k += 5;
+                            if (nValue >= 4)
+                                k += nValue + 1;
                             // Only three subject values are read. The fourth slot holds their sum,
                             // which is drawn under the "PCM" label.
                             if (ni == 3)
@@ -460,8 +459,8 @@ namespace SelmeLor
                                 k += 3;
                             if (nValue == 3)
                                 k += 4;
-                            if (nValue == 4)
-                                k += 5;
+                            if (nValue >= 4)
+                                k += nValue + 1;
                             if (ni == 3)
                             {
                                 y[ni] = sum; break;
@@ -698,8 +697,8 @@ namespace SelmeLor
                                 k += 3;
                             if (nValue == 3)
                                 k += 4;
-                            if (nValue == 4)
-                                k += 5;
+                            if (nValue >= 4)
+                                k += nValue + 1;
 
                             if (ni == 3)
                             {

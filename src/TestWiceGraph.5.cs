@@ -164,8 +164,7 @@ namespace SelmeLor
                             }
                             k++;
                             // These steps move i forward by cpt + 1, one full subject row, to land
-                            // on the same test column in the next subject. They cover cpt from 0
-                            // to 4.
+                            // on the same test column in the next subject.
                             if (cpt == 0)
                                 i = i + 1;
                             if (cpt == 1)
@@ -174,8 +173,8 @@ namespace SelmeLor
                                 i = i + 3;
                             if (cpt == 3)
                                 i = i + 4;
-                            if (cpt == 4)
-                                i = i + 5;
+                            if (cpt >= 4)
+                                i = i + cpt + 1;
                             // After three subjects, slot 3 gets the P+C+M total that feeds the
                             // "PCM" bar. Example: 40, 55, 62 gives 157.
                             if (k == 3)
@@ -408,8 +407,8 @@ namespace SelmeLor
                                 i = i + 3;
                             if (cpt == 3)
                                 i = i + 4;
-                            if (cpt == 4)
-                                i = i + 5;
+                            if (cpt >= 4)
+                                i = i + cpt + 1;
                             // Slot 3 gets the P+C+M total.
                             if (k == 3)
                             {

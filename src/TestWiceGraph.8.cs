@@ -196,7 +196,7 @@ namespace SelmeLor
                 // dept + 1 is the number of test columns per subject row, and that is the step
                 // between one subject's score and the next in the flattened array. Example: with
                 // "1 2 3" on line 2, dept is 2, "2" is found at index 1, and the user scores are
-                // read from indices 1, 4 and 7. Only dept values from 0 to 4 advance k.
+                // read from indices 1, 4 and 7.
                 int dept = temp.Length - 1;
 
                 int strLength = ArrayLineUser.Length;
@@ -231,8 +231,8 @@ namespace SelmeLor
                                 k = k + 3;
                             if (dept == 3)
                                 k = k + 4;
-                            if (dept == 4)
-                                k = k + 5;
+                            if (dept >= 4)
+                                k = k + dept + 1;
                             // After three subjects, slot 3 receives the sum as the PCM bar.
                             // Example: P 40, C "a", M 55 gives 40, 0, 55, 95.
                             if (h == 3)
@@ -497,8 +497,8 @@ namespace SelmeLor
                                 k = k + 3;
                             if (dept == 3)
                                 k = k + 4;
-                            if (dept == 4)
-                                k = k + 5;
+                            if (dept >= 4)
+                                k = k + dept + 1;
                             if (h == 3)
                             {
                                 arrUser[h] = total;
@@ -727,8 +727,8 @@ namespace SelmeLor
                                 k = k + 3;
                             if (dept == 3)
                                 k = k + 4;
-                            if (dept == 4)
-                                k = k + 5;
+                            if (dept >= 4)
+                                k = k + dept + 1;
                             if (h == 3)
                             {
                                 arrUser[h] = total;

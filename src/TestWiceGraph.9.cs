@@ -187,8 +187,7 @@ namespace SelmeLor
 				
 				// val is the number of tests listed minus one, so the stride below is val+1. For
 				// example, five listed tests give val=4 and a stride of 5. Starting at moduleNo=4,
-				// the loop reads d[4], d[9] and d[14]. Only counts of one to five move i; with
-				// more tests i never advances.
+				// the loop reads d[4], d[9] and d[14].
 				int val = arraySplitMod.Length-1;
                 // The body runs at least once and fills all three arrays before any bars are
                 // added.
@@ -233,9 +232,9 @@ namespace SelmeLor
 							{
 								i += 4;
 							}
-							if (val == 4)
+							if (val >= 4)
 							{
-								i += 5;
+								i += val + 1;
 							}
 
 							// After three subjects the fourth slot gets their total, and the loop

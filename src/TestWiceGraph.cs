@@ -254,8 +254,7 @@ namespace SelmeLor
                 // One less than the number of tests listed; the user loop steps by that many plus
                 // one, so each step lands on the same test's column for the next subject. Example:
                 // tests "1,2,3" give subPosition 2, a stride of 3, and test 2 is read at indices
-                // 1, 4 and 7. Only one to five tests are handled: with more, i never advances and
-                // the loop never ends.
+                // 1, 4 and 7.
                 int subPosition = strTest.Length - 1;
                 int length1;
                 length1 = finalUserArray.Length;
@@ -291,8 +290,8 @@ namespace SelmeLor
                                 i = i + 3;
                             if (subPosition == 3)
                                 i = i + 4;
-                            if (subPosition == 4)
-                                i = i + 5;
+                            if (subPosition >= 4)
+                                i = i + subPosition + 1;
                             if (count == 3)
                             {
                                 // Index 3 is the PCM bar, the plain mean of the three subject
@@ -558,8 +557,8 @@ namespace SelmeLor
                                 i = i + 3;
                             if (subPosition == 3)
                                 i = i + 4;
-                            if (subPosition == 4)
-                                i = i + 5;
+                            if (subPosition >= 4)
+                                i = i + subPosition + 1;
                             if (count == 3)
                             {
                                 physics[count] = total / 3;
