@@ -314,14 +314,14 @@ namespace SelmeLor
                     int p1 = 0;
                     if (for3 != 6)
                     {
-                        // Starting at the matching position, entries marked "a" are passed over,
-                        // leaving 0, until the first number. For example, with "a a 42" from that
-                        // position, the red bar is 42, and with only "a" entries it stays 0.
+                        // Only the matching position is read. An entry marked "a" leaves 0, so with
+                        // "a 42" from that position the red bar stays 0.
                         for (int i = for3; i < strLines1.Length; i++)
                         {
                             if (strLines1[i].Equals("a"))
                             {
                                 pos1[p1] = 0;
+                                break;
                             }
                             else
                             {
@@ -493,13 +493,13 @@ namespace SelmeLor
                     int p1 = 0;
                     if (for4 != 6)
                     {
-                        // Scans from the matching position to the first numeric entry. "a" entries
-                        // along the way leave 0.
+                        // Only the matching position is read. An "a" entry leaves 0.
                         for (int i = for4; i < strLines1.Length; i++)
                         {
                             if (strLines1[i].Equals("a"))
                             {
                                 pos1[p1] = 0;
+                                break;
                             }
                             else
                             {
@@ -670,13 +670,13 @@ namespace SelmeLor
                     int p1 = 0;
                     if (for5 != 6)
                     {
-                        // Scans forward from the matching position, passing over "a" entries, and
-                        // takes the first number found.
+                        // Only the matching position is read. An "a" entry leaves 0.
                         for (int i = for5; i < strLines1.Length; i++)
                         {
                             if (strLines1[i].Equals("a"))
                             {
                                 pos1[p1] = 0;
+                                break;
                             }
                             else
                             {

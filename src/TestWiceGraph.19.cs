@@ -127,11 +127,12 @@ namespace SelmeLor
                     {
                         for (int i = number; i < split.Length; i++)
                         {
-                            // An "a" entry is stored as 0, and the scan goes on to the next field;
-                            // the first numeric field ends it.
+                            // An "a" entry is stored as 0 and, like a numeric field, ends the
+                            // scan.
                             if (split[i].Equals("a"))
                             {
                                 data1[j] = 0;
+                                break;
 
                             }
                             else
@@ -339,6 +340,7 @@ namespace SelmeLor
                             if (split[i].Equals("a"))
                             {
                                 data1[j] = 0;
+                                break;
 
                             }
                             else
