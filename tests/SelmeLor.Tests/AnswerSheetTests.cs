@@ -78,6 +78,42 @@ namespace SelmeLor.Tests
         }
 
         [Fact]
+        public void WithdrawingAPickKeepsTheOtherPicksOfItsQuestion()
+        {
+            Fresh();
+            using (var host = new Form())
+            {
+                var sheet = Sheet(host);
+                foreach (int tag in new[] { 1, 2, 2, 11, 22, 22 })
+                    Ui.Click(Cell(sheet, tag), "radioButton1_Click");
+                Assert.Equal("2#1,", Read("MTChoiceAnswers.txt"));
+                Assert.Equal("3#11,", Read("MatchAnswers.txt"));
+            }
+            Directory.Delete(Answers, true);
+        }
+
+        [Fact]
+        public void RestoreWithoutMultipleChoiceAnswersStillRestoresTheLaterRows()
+        {
+            Fresh();
+            using (var host = new Form())
+            {
+                var sheet = Sheet(host);
+                Ui.Click(Cell(sheet, 23), "radioButton1_Click");
+                ClickDigit(sheet, 2, 5);
+            }
+            Assert.False(File.Exists(Path.Combine(Answers, "MTChoiceAnswers.txt")));
+            using (var host = new Form())
+            {
+                var sheet = Sheet(host);
+                sheet.Restore("SheetTest");
+                Assert.True(Ui.Find<RadioButton>(Cell(sheet, 23)).Single().Checked);
+                Assert.True(Digit(sheet, 2, 5).Checked);
+            }
+            Directory.Delete(Answers, true);
+        }
+
+        [Fact]
         public void AnotherDigitReplacesOnlyItsOwnColumnsEntry()
         {
             Fresh();

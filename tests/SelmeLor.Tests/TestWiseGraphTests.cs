@@ -101,11 +101,12 @@ namespace SelmeLor.Tests
         [InlineData(0, "1,2,3,")]
         [InlineData(1, "4,5,6,7,8,")]
         [InlineData(2, "9,10,11,12,13,")]
+        [InlineData(0, "a,2,3,1,1,1,")] // PT1 taken three times: six tests, each subject row six wide
         public void EveryTestNumberDrawsItsOwnColumn(int type, string userIds)
         {
             using (var menu = new MdiMenu())
             {
-                var f = Open(menu, new[] { Ids[0], Ids[1], userIds });
+                var f = Open(menu, Ids.Select((given, t) => t == type ? userIds : given).ToArray());
                 var taken = userIds.Split(',').ToList();
                 var ids = Ids[type].Split(',');
                 for (int tab = 0; tab < 3; tab++)
