@@ -196,7 +196,7 @@ namespace SelmeLor
                     try
                     {
                         var arr = new FileStream(Directory.GetCurrentDirectory() + "\\MTChoiceAnswers.Txt", FileMode.Open, FileAccess.Read);
-                        var sr = new StreamReader((Stream)arr);
+                        var sr = new StreamReader(arr);
                         // Only the first line is read. It holds "question#option," entries, e.g.
                         // "3#2,5#1,".
                         var ans = sr.ReadLine();

@@ -921,15 +921,15 @@ namespace SelmeLor
             if (Physics == 0)
                 Physics_Correct = 0;
             else
-                Physics_Correct = (double)Convert.ToDouble(corr_incorr[0]) / (double)Physics;
+                Physics_Correct = Convert.ToDouble(corr_incorr[0]) / Physics;
             if (Maths == 0)
                 Maths_Correct = 0;
             else
-                Maths_Correct = (double)Convert.ToDouble(corr_incorr[1]) / (double)Maths;
+                Maths_Correct = Convert.ToDouble(corr_incorr[1]) / Maths;
             if (Chemistry == 0)
                 Chemistry_Correct = 0;
             else
-                Chemistry_Correct = (double)Convert.ToDouble(corr_incorr[2]) / (double)Chemistry;
+                Chemistry_Correct = Convert.ToDouble(corr_incorr[2]) / Chemistry;
 
             // The result has the form "p#m#c#overall$attemptedP#attemptedM#attemptedC".
             string val1 = Physics_Correct + "#" + Maths_Correct + "#" + Chemistry_Correct + "#" + Accuracy;

@@ -62,13 +62,13 @@ namespace SelmeLor
                 // FileNotFoundException is thrown before a curve is added, and the graph keeps the
                 // curves that were cleared above.
                 FileStream FStrData = new FileStream(CTData, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadData = new StreamReader((Stream)FStrData);
+                StreamReader StrReadData = new StreamReader(FStrData);
 
                 FileStream FStrAvg = new FileStream(CTFileAvg, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadAvg = new StreamReader((Stream)FStrAvg);
+                StreamReader StrReadAvg = new StreamReader(FStrAvg);
 
                 FileStream FStrTop = new FileStream(CTFileTop, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadTop = new StreamReader((Stream)FStrTop);
+                StreamReader StrReadTop = new StreamReader(FStrTop);
 
                 Double data = 0;
                 char[] charSplit = { ',' };
@@ -271,13 +271,13 @@ namespace SelmeLor
                 myPane.YAxis.Title.Text = "Score";
 
                 FileStream FStrData = new FileStream(FTData, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadData = new StreamReader((Stream)FStrData);
+                StreamReader StrReadData = new StreamReader(FStrData);
 
                 FileStream FStrAvg = new FileStream(FTFileAvg, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadAvg = new StreamReader((Stream)FStrAvg);
+                StreamReader StrReadAvg = new StreamReader(FStrAvg);
 
                 FileStream FStrTop = new FileStream(FTFileTop, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadTop = new StreamReader((Stream)FStrTop);
+                StreamReader StrReadTop = new StreamReader(FStrTop);
 
                 Double data = 0;
                 char[] charSplit = { ',' };
@@ -442,13 +442,13 @@ namespace SelmeLor
                 myPane.YAxis.Title.Text = "Accuracy";
                 zc.GraphPane.CurveList.Clear();
                 FileStream FStrData = new FileStream(FTData, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadData = new StreamReader((Stream)FStrData);
+                StreamReader StrReadData = new StreamReader(FStrData);
 
                 FileStream FStrAvg = new FileStream(FTFileAvg, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadAvg = new StreamReader((Stream)FStrAvg);
+                StreamReader StrReadAvg = new StreamReader(FStrAvg);
 
                 FileStream FStrTop = new FileStream(FTFileTop, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadTop = new StreamReader((Stream)FStrTop);
+                StreamReader StrReadTop = new StreamReader(FStrTop);
 
                 Double data = 0;
                 int add = 0;
@@ -628,13 +628,13 @@ namespace SelmeLor
                 myPane.YAxis.Title.Text = "Speed";
 
                 FileStream FStrData = new FileStream(FTData, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadData = new StreamReader((Stream)FStrData);
+                StreamReader StrReadData = new StreamReader(FStrData);
 
                 FileStream FStrAvg = new FileStream(FTFileAvg, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadAvg = new StreamReader((Stream)FStrAvg);
+                StreamReader StrReadAvg = new StreamReader(FStrAvg);
 
                 FileStream FStrTop = new FileStream(FTFileTop, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadTop = new StreamReader((Stream)FStrTop);
+                StreamReader StrReadTop = new StreamReader(FStrTop);
 
                 Double data = 0;
                 char[] charSplit = { ',' };
@@ -824,13 +824,13 @@ namespace SelmeLor
                 myPane.YAxis.Title.Text = "Score";
 
                 FileStream FStrData = new FileStream(PTData, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadData = new StreamReader((Stream)FStrData);
+                StreamReader StrReadData = new StreamReader(FStrData);
 
                 FileStream FStrAvg = new FileStream(PTFileAvg, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadAvg = new StreamReader((Stream)FStrAvg);
+                StreamReader StrReadAvg = new StreamReader(FStrAvg);
 
                 FileStream FStrTop = new FileStream(PTFileTop, FileMode.Open, FileAccess.Read);
-                StreamReader StrReadTop = new StreamReader((Stream)FStrTop);
+                StreamReader StrReadTop = new StreamReader(FStrTop);
 
                 Double data = 0;
                 char[] charSplit = { ',' };
