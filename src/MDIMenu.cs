@@ -258,10 +258,10 @@ namespace SelmeLor
                     // the current directory, so this must stay before the constructor.
                     Directory.SetCurrentDirectory(info.FullName + "\\Common");
                     {
-                        PerformancePanel mewWindow = new PerformancePanel();
-                        mewWindow.MdiParent = this;
+                        PerformancePanel newWindow = new PerformancePanel();
+                        newWindow.MdiParent = this;
                         // Not docked, like the test panel: the chart panel is maximized by its designer.
-                        mewWindow.Show();
+                        newWindow.Show();
                         this.lblwelcome.Text = Global.GetUserName + "You are in Subjectwise Performance Panel";
                     }
 
@@ -290,10 +290,10 @@ namespace SelmeLor
                     // panel, and must also run before the form is created.
                     Directory.SetCurrentDirectory(info.FullName + "\\Common");
                     {
-                        TestWiceGraph mewWindow = new TestWiceGraph();
-                        mewWindow.MdiParent = this;
-                        mewWindow.Dock = DockStyle.Fill;
-                        mewWindow.Show();
+                        TestWiceGraph newWindow = new TestWiceGraph();
+                        newWindow.MdiParent = this;
+                        newWindow.Dock = DockStyle.Fill;
+                        newWindow.Show();
                         this.lblwelcome.Text = Global.GetUserName + "You are in Testwise Performance Panel";
                     }
 

@@ -22,7 +22,7 @@ namespace SelmeLor
             // The rank text is set before any file is read, so it stays visible after a successful
             // draw and is blanked only in the two catch blocks below.
             lblRank.Text = "Your projected All India Rank for DALNEZA JEE : 500 To 550(out of 250000 students)";
-            #region sdsd
+            #region PathValue
             LoadPath();
             // avg and tp are built from whatever directory is current after LoadPath, before the
             // working directory is moved, so both point one level below the user file's base.
@@ -229,7 +229,7 @@ namespace SelmeLor
         private void SpeedBarPT3(ZedGraphControl zc, int draw)
         {
             lblRank.Text = "Your projected All India Rank for DALNEZA JEE : 500 To 550(out of 250000 students)";
-            #region sdsd
+            #region PathValue
             LoadPath();
             string avg = Directory.GetCurrentDirectory() + "\\PTAvg.txt";
             string tp = Directory.GetCurrentDirectory() + "\\PTTopper.txt";
@@ -408,7 +408,7 @@ namespace SelmeLor
         /// </summary>
         private void SpeedBarPT4(ZedGraphControl zc, int draw)
         {
-            #region sdsd
+            #region PathValue
             LoadPath();
             string avg = Directory.GetCurrentDirectory() + "\\PTAvg.txt";
             string tp = Directory.GetCurrentDirectory() + "\\PTTopper.txt";
@@ -586,7 +586,7 @@ namespace SelmeLor
         /// </summary>
         private void SpeedBarPT5(ZedGraphControl zc, int draw)
         {
-            #region sdsd
+            #region PathValue
             LoadPath();
             string avg = Directory.GetCurrentDirectory() + "\\PTAvg.txt";
             string tp = Directory.GetCurrentDirectory() + "\\PTTopper.txt";
