@@ -17,7 +17,7 @@ namespace SelmeLor
 
         int TimeLimit;
         static int checkTime;
-        static int counter=0;
+        int counter=0;
         int j;
         int Count_correct;
         int flag;
@@ -1285,8 +1285,8 @@ namespace SelmeLor
         }
 
         /// <summary>
-        /// Runs once per second (the designer interval is 1000 ms). counter is static and counts
-        /// total elapsed seconds, and checkTime is the limit in seconds. For example, 180 minutes
+        /// Runs once per second (the designer interval is 1000 ms). counter counts this test's
+        /// elapsed seconds, and checkTime is the limit in seconds. For example, 180 minutes
         /// gives 10800. The warning shows when counter + 1 reaches 10800 - 180, and hides again 60
         /// seconds later.
         /// </summary>

@@ -70,6 +70,33 @@ namespace SelmeLor.Tests
             menu.Dispose();
         }
 
+        /// Each test taken in a session counts its own seconds: after a first PT1 submitted at one
+        /// minute, the next warns of its last three minutes 180 seconds before its own 180 minutes.
+        [Fact]
+        public void EveryTestInASessionWarnsAtItsOwnLastThreeMinutes()
+        {
+            Global.GetUserName = "ln";
+            var menu = new MdiMenu();
+            menu.Show();
+            int second = 0;
+            for (int run = 0; run < 2; run++)
+            {
+                Ui.Ship("PT1");
+                menu.CreateLandPage();
+                Ui.Pump();
+                Ui.Click(menu.MdiChildren.OfType<TakeTest>().Single(), "btnPT1_Click");
+                var panel = menu.MdiChildren.OfType<TestPanel>().Single();
+                Ui.Click(panel, "btnPause_Click");
+                var warning = Ui.Get<Control>(panel, "lblInfoTime");
+                for (second = 0; !warning.Visible && second < (run == 0 ? 60 : 180 * 60); second++)
+                    Ui.Call(panel, "timer1_Tick_1", panel, EventArgs.Empty);
+                Ui.Answering("Yes", () => Ui.Click(panel, "btnSubmit_Click"));
+                foreach (var card in menu.MdiChildren) card.Close();
+            }
+            Assert.Equal(180 * 60 - 181, second);
+            menu.Dispose();
+        }
+
         [Fact]
         public void ClosingTheLandingPanelOrTheScoreCardShowsTheWelcomePageAgain()
         {
