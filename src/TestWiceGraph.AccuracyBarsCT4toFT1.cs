@@ -667,8 +667,8 @@ namespace SelmeLor
                                 i += 4;
                             if (irow == 4)
                                 i += 5;
-                            if (irow == 5)
-                                i += 6;
+                            if (irow >= 5)
+                                i += irow + 1;
                             if (lent == 3)
                             {
                                 chRes[lent] = lsum;

@@ -200,9 +200,7 @@ public partial class TestWiceGraph : Form{
                             sum += double.Parse(CreArr[counter]);
                         }
                         k2++;
-                        // The step equals next + 1, and only id counts from one to six are mapped.
-                        // With any other count the counter never advances, and the same token
-                        // fills all three slots.
+                        // The step equals next + 1, one full row, for any number of ids.
                         if (next == 0)
                         {
                             counter++;
@@ -223,9 +221,9 @@ public partial class TestWiceGraph : Form{
                         {
                             counter += 5;
                         }
-                        if (next == 5)
+                        if (next >= 5)
                         {
-                            counter += 6;
+                            counter += next + 1;
                         }
 
                         // Slot 3 is the PCM bar, the sum of the three subject values. Absent
@@ -527,9 +525,9 @@ public partial class TestWiceGraph : Form{
                         {
                             counter += 5;
                         }
-                        if (next == 5)
+                        if (next >= 5)
                         {
-                            counter += 6;
+                            counter += next + 1;
                         }
 
                         if (k2 == 3)
@@ -819,9 +817,9 @@ public partial class TestWiceGraph : Form{
                         {
                             counter += 5;
                         }
-                        if (next == 5)
+                        if (next >= 5)
                         {
-                            counter += 6;
+                            counter += next + 1;
                         }
 
                         if (k2 == 3)

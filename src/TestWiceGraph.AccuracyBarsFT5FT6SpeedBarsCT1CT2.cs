@@ -145,8 +145,8 @@ namespace SelmeLor
                     double sum = 0.0;
                     if (tFound != 7)
                     {
-                        // i is advanced inside the body by a step chosen from incrementScore. The
-                        // if-chain only covers zero to five, which is one to six tests taken.
+                        // i is advanced inside the body by a step chosen from incrementScore. Six or
+                        // more tests taken step by the full row, incrementScore + 1.
                         for (i = tFound; i < result.Length; )
                         {
                             // An "a" entry charts as 0 and adds nothing to the PCM total.
@@ -180,9 +180,9 @@ namespace SelmeLor
                             {
                                 i = i + 5;
                             }
-                            if (incrementScore == 5)
+                            if (incrementScore >= 5)
                             {
-                                i = i + 6;
+                                i = i + incrementScore + 1;
                             }
                             // After three subjects, slot 3 gets their sum as the PCM bar. For
                             // example, 40, 35 and 50 give 125.
@@ -397,8 +397,7 @@ namespace SelmeLor
                         break;
                     }
                 }
-                // As in FT5, the step between subjects is the number of tests taken, and only one
-                // to six tests are handled.
+                // As in FT5, the step between subjects is the number of tests taken.
                 int incrementScore = getTNo.Length - 1;
                 int scorelength = result.Length;
                 do
@@ -439,9 +438,9 @@ namespace SelmeLor
                             {
                                 i = i + 5;
                             }
-                            if (incrementScore == 5)
+                            if (incrementScore >= 5)
                             {
-                                i = i + 6;
+                                i = i + incrementScore + 1;
                             }
                             if (k == 3)
                             {

@@ -602,8 +602,7 @@ namespace SelmeLor
                         break;
                     }
                 }
-                // Each subject row holds cpt + 1 entries. The steps below cover cpt from 0 to 5,
-                // one more test than the CT charts allow.
+                // Each subject row holds cpt + 1 entries, and the steps below move by that much.
                 int cpt = testtaken.Length - 1;
                 int l = ConFT.Length;
                 // This runs once, because ConFT is not null.
@@ -636,8 +635,8 @@ namespace SelmeLor
                                 i = i + 4;
                             if (cpt == 4)
                                 i = i + 5;
-                            if (cpt == 5)
-                                i = i + 6;
+                            if (cpt >= 5)
+                                i = i + cpt + 1;
                             // Slot 3 gets the P+C+M total for the PCM bar.
                             if (k == 3)
                             {

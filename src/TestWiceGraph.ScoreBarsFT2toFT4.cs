@@ -187,9 +187,7 @@ namespace SelmeLor
                                 total1 = total1 + double.Parse(store4[j]);
                             }
                             i++;
-                            // The step is join+1 for up to six recorded tests; with seven or more,
-                            // j never advances and the loop keeps reading the same entry until i
-                            // reaches 3.
+                            // The step is join+1, one full row, for any number of recorded tests.
                             if (join == 0)
                             {
                                 j++;
@@ -210,9 +208,9 @@ namespace SelmeLor
                             {
                                 j = j + 5;
                             }
-                            if (join == 5)
+                            if (join >= 5)
                             {
-                                j = j + 6;
+                                j = j + join + 1;
                             }
                             // Slot 3 is the PCM bar, so the loop must stop after three subjects;
                             // without the break, i would reach 4 and overflow the four-element
@@ -469,9 +467,9 @@ namespace SelmeLor
                             {
                                 j = j + 5;
                             }
-                            if (join == 5)
+                            if (join >= 5)
                             {
-                                j = j + 6;
+                                j = j + join + 1;
                             }
                             if (i == 3)
                             {
@@ -717,9 +715,9 @@ namespace SelmeLor
                             {
                                 j = j + 5;
                             }
-                            if (join == 5)
+                            if (join >= 5)
                             {
-                                j = j + 6;
+                                j = j + join + 1;
                             }
                             if (i == 3)
                             {

@@ -193,8 +193,8 @@ namespace SelmeLor
                                 z = z + 4;
                             else if (pos == 4)
                                 z = z + 5;
-                            else if (pos == 5)
-                                z = z + 6;
+                            else if (pos >= 5)
+                                z = z + pos + 1;
                             // After the third subject the running sum is stored in the fourth
                             // slot, which is shown under the "PCM" label.
                             if (f1 == 3)
@@ -453,7 +453,7 @@ namespace SelmeLor
                     sum = 0;
                     if (m != 7)
                     {
-                        // The stride is pos + 1, up to 6 columns. For example, with three test
+                        // The stride is pos + 1. For example, with three test
                         // names and m = 1, indices 1, 4 and 7 are read.
                         for (int z = m; z < FT5User.Length; )
                         {
@@ -477,8 +477,8 @@ namespace SelmeLor
                                 z = z + 4;
                             else if (pos == 4)
                                 z = z + 5;
-                            else if (pos == 5)
-                                z = z + 6;
+                            else if (pos >= 5)
+                                z = z + pos + 1;
                             // The fourth slot receives the P + C + M total for the PCM bar.
                             if (f1 == 3)
                             {

@@ -102,6 +102,7 @@ namespace SelmeLor.Tests
         [InlineData(1, "4,5,6,7,8,")]
         [InlineData(2, "9,10,11,12,13,")]
         [InlineData(0, "a,2,3,1,1,1,")] // PT1 taken three times: six tests, each subject row six wide
+        [InlineData(2, "9,10,11,12,13,9,9,")] // FT1 taken three times: seven tests
         public void EveryTestNumberDrawsItsOwnColumn(int type, string userIds)
         {
             using (var menu = new MdiMenu())
