@@ -439,7 +439,7 @@ namespace SelmeLor
                     double sum = 0;
                     if (index != 6)
                     {
-                        for (int i = index; i < line.Length - 1; )
+                        for (int i = index; i < line.Length; )
                         {
                             if (line[i].Equals("a"))
                             {
@@ -706,7 +706,7 @@ namespace SelmeLor
                     double sum = 0;
                     if (index != 6)
                     {
-                        for (int i = index; i < line.Length - 1; )
+                        for (int i = index; i < line.Length; )
                         {
                             if (line[i].Equals("a"))
                             {
@@ -749,8 +749,8 @@ namespace SelmeLor
                     //avg score
                     pos = 0;
                     sum = 0;
-                    // In PT5 the bound also excludes the last token, so a score that lands on it
-                    // is left at zero.
+                    // In PT5 the bound excludes the last token, so a score that lands on it is
+                    // left at zero.
                     for (int i = 2; i < linesa.Length - 1; )
                     {
                         if (linesa[i].Equals("a"))

@@ -130,7 +130,7 @@ namespace SelmeLor
                 if (IsTestPresent("PT5"))
                 {
                     lblScoreInfo.Visible = false;
-                    ScoreBarPT3(zedGraphControl2);
+                    ScoreBarPT5(zedGraphControl2);
                 }
                 else
                 {
