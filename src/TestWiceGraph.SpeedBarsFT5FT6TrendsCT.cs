@@ -223,6 +223,7 @@ namespace SelmeLor
             }
             catch (FileNotFoundException) { lblRank.Text = ""; }
             catch (DirectoryNotFoundException) { lblRank.Text = ""; }
+            catch (NullReferenceException) { lblRank.Text = ""; }
         }
         /// <summary>
         /// Draws the FT6 speed bars; same file layout and draw flag as the FT5 chart, but looks up
@@ -425,6 +426,7 @@ namespace SelmeLor
             }
             catch (FileNotFoundException) { lblRank.Text = ""; }
             catch (DirectoryNotFoundException) { lblRank.Text = ""; }
+            catch (NullReferenceException) { lblRank.Text = ""; }
         }
         /// <summary>
         /// Draws score trend lines for the cumulative tests on zedGraphControl4: one point per

@@ -33,6 +33,8 @@ namespace SelmeLor.Tests
 
         public void Dispose()
         {
+            GC.Collect(); // releases a file that a chart left open when it failed
+            GC.WaitForPendingFinalizers();
             foreach (var f in saved)
                 if (f.Value == null) File.Delete(f.Key); else File.WriteAllBytes(f.Key, f.Value);
         }
@@ -87,6 +89,8 @@ namespace SelmeLor.Tests
                 var trend = Draw(f, 2, 3, 2); // Full Test, Trend, Score
                 Assert.Equal(Enumerable.Range(0, 6).Select(c => V(0, 8, c)), trend[0]);
                 Assert.Equal(Enumerable.Range(0, 6).Select(c => V(1, 8, c)), trend[1]);
+                Put("ln/Performance/FTUser.txt", "ln\r\n"); // cut short after the name
+                Assert.Empty(Draw(f, 2, 2, 4)); // FT5 speed: no bars, and the panel stays open
 
                 Ui.Answering("No", f.Close); // a failing close would end the program and ask to exit
                 Assert.Empty(menu.MdiChildren);
